@@ -1,0 +1,31 @@
+using UnityEngine;
+
+/// <summary>
+/// Bounces between the goNegative and goPositive limits on local z; goNegative must stay below
+/// goPositive, and the static speed is shared by every instance.
+/// </summary>
+[System.Serializable]
+public class BackBoardAnim4 : MonoBehaviour
+{
+	public bool goOtherDirection = false;
+	static public float speed = 200;
+	public float goPositive;
+	public float goNegative;
+	
+	public void Update()
+	{
+if(goOtherDirection)
+transform.Translate(new Vector3(0,0,-1) * Time.deltaTime * speed);
+else
+transform.Translate(new Vector3(0,0,1) * Time.deltaTime * speed);
+		
+		if(this.transform.localPosition.z > goPositive)
+		{
+			goOtherDirection = true;
+		}
+		else if(this.transform.localPosition.z < goNegative)
+		{
+			goOtherDirection = false;
+		}
+	}
+}

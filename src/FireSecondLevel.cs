@@ -1,0 +1,107 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class FireSecondLevel : MonoBehaviour
+{
+	
+	 public int amount = 50;
+	 public static int speed = 10;
+	 public Rigidbody bullet;
+	 public AudioClip pistolSound;
+	 public int destroyTime = 3;
+	 public bool canControl = true;
+	 public Transform pos;
+	 public Rigidbody holdBullet;
+	 public Transform bowParent;
+	 public float yVel;
+	 public float xVel;
+	public GameObject warrior;
+	public int range = 100;
+	
+	/// <summary>
+	/// Static and separate from Fire.points; it also survives scene reloads, so the == 5 check
+	/// fires only in the first run.
+	/// </summary>
+	public static int points;
+	
+	public GameObject startGaugeAnim;
+	public StopGauge startGaugeScript;
+	
+	
+	public FireSecondLevel stopFire;
+	
+	public HandAnimation stopHandAnim;
+	
+	
+	
+	public void Awake ()
+{
+
+}
+
+	
+public void Start () 
+{
+	holdBullet = (Rigidbody)Instantiate(bullet, pos.transform.position, pos.transform.rotation);
+	holdBullet.transform.parent = bowParent;
+	
+	
+	warrior.rigidbody.transform.position = holdBullet.transform.position;
+	
+}
+
+
+public void Update () 
+{
+
+	if(Input.GetButtonUp ("Fire1") && canControl)
+		{	
+			
+			holdBullet.useGravity = true;		
+			holdBullet.velocity = transform.TransformDirection (-xVel * speed, -yVel * speed,0); 
+			StartCoroutine(MakeArrow(pos));
+			
+			 StartCoroutine (DestroyArrow (holdBullet));
+			// Blocks further shots until MakeArrow re-arms.
+			canControl = false;	
+			
+		}
+    
+}
+
+
+
+public IEnumerator MakeArrow(Transform pos)
+        {
+
+       yield return new WaitForSeconds(1);
+       holdBullet = (Rigidbody)Instantiate(bullet, pos.transform.position, pos.transform.rotation);
+       holdBullet.transform.parent = bowParent;
+            
+       canControl = true;
+       
+       
+       points =points + 1;
+       
+       // Exact match, so only the fifth respawn triggers the load.
+       if (points == 5)
+       
+      {
+      	 
+      	 // The short pause lets the last ball play out before the scene changes.
+      	 yield return new WaitForSeconds(.9f);
+      	 
+      	 
+      	 Application.LoadLevel ("FinalScore2ndLevel");
+      	 
+      }
+       
+        } 
+
+    public IEnumerator DestroyArrow(Rigidbody Arrow)
+        {
+       yield return new WaitForSeconds(destroyTime);
+       Destroy (Arrow.gameObject);
+        }
+}

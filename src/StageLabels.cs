@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class StageLabels : MonoBehaviour
+{
+	void Update(){
+	}
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+[System.Serializable]
+public class StartWeather : MonoBehaviour
+{
+	
+	/// <summary>
+	/// Once set, Update keeps emission on. Nothing here turns it back off.
+	/// </summary>
+	public static bool startTheWeather;
+	public ParticleEmitter weatherStarter;
+	
+		void OnAwake(){
+		startTheWeather = false;
+		
+	}
+	
+	void Update(){
+	//if starttheWeather is true
+	if(startTheWeather == true){
+	weatherStarter.emit = true;
+	}
+	
+	}
+}

@@ -1,0 +1,86 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Tackle triggered by the Player tag; the tackler's TackleVI animation drives the carrier's fall,
+/// the camera switch and the scene load.
+/// </summary>
+public class TacklePlayerIII : MonoBehaviour {
+
+	public GameObject opCharacter;
+	public GameObject footballPlayer;
+	public AudioClip playerHitSound;
+	public AudioClip playerYell;
+	public static bool sacked;
+	public AudioClip whistle;
+	public Collider touchdownCollider;
+	public GameObject turnOffRunningPlayer;
+	public GameObject cam1;
+	public GameObject cam2;
+	
+	
+	// Use this for initialization
+	void Start () {
+	
+		sacked = false;
+		opCharacter.animation.Play();
+	}
+
+	void Awake()
+	{
+		sacked = false;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Runs every frame while TackleVI plays, so FallBack is restarted and new coroutines are
+		// started until the scene loads.
+		if(opCharacter.animation.IsPlaying("TackleVI")){
+			footballPlayer.animation.Play("FallBack");
+			StartCoroutine(WaitToFallDown());
+			TurnOffCollider();
+			// Stops the carrier and the tackler from pushing each other apart during the tackle.
+			Physics.IgnoreCollision(footballPlayer.collider, collider);
+		}
+	
+	}
+	
+	void OnTriggerEnter (Collider Hit) {
+		if (Hit.gameObject.tag == "Player"){
+			audio.PlayOneShot(playerHitSound);
+			audio.PlayOneShot(playerYell);
+			// Makes the touchdown collider solid so a tackled carrier cannot score.
+			touchdownCollider.isTrigger = false;
+			sacked = true;
+			opCharacter.animation.CrossFade("TackleVI");
+			footballPlayer.animation.CrossFade("FallBack");
+			Physics.IgnoreCollision(footballPlayer.collider, collider);
+			
+		}
+		
+	}
+	
+	
+	
+	public void TurnOffCollider()
+	{
+		if(sacked == true) {
+			cam1.active = true;
+			cam2.active = false;
+			// Destroys the running player; later frames then just repeat the camera switch.
+			Destroy(turnOffRunningPlayer);
+			}
+	}
+	
+	
+	
+	public IEnumerator  WaitToFallDown() {
+		if(sacked == true) {
+			// The whistle plays at 0.3 volume and restarts on each frame the coroutine is started.
+			audio.PlayOneShot(whistle, 0.3f);
+			yield return new WaitForSeconds(1.5f);
+			Application.LoadLevel("FinalScore9");
+		}
+	}
+	
+	}

@@ -1,0 +1,80 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Tackle on the Player tag; TackleVI on the tackler drives the fall and the load of FinalScore13.
+/// </summary>
+public class TacklePlayerLevel14 : MonoBehaviour {
+
+	public GameObject opCharacter;
+	public GameObject footballPlayer;
+	public AudioClip playerHitSound;
+	public AudioClip playerYell;
+	public static bool sacked;
+	public AudioClip whistle;
+	public Collider touchdownCollider;
+	public GameObject cam1;
+	public GameObject cam2;
+	
+	// Use this for initialization
+	void Start () {
+	
+		sacked = false;
+		opCharacter.animation.Play();
+		// Layer 1 lets FallBack override the carrier's base-layer animation.
+		footballPlayer.animation["FallBack"].layer = 1;
+	}
+
+	void Awake()
+	{
+		sacked = false;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Runs every frame while TackleVI plays, so a new coroutine and a new whistle start each
+		// frame until the scene loads.
+		if(opCharacter.animation.IsPlaying("TackleVI")){
+			footballPlayer.animation.Play("FallBack");
+			StartCoroutine(WaitToFallDown());
+			shakeCamera();
+			// Stops the two colliders from pushing each other apart during the tackle.
+			Physics.IgnoreCollision(footballPlayer.collider, collider);
+		}
+	
+	}
+	
+	void OnTriggerEnter (Collider Hit) {
+		if (Hit.gameObject.tag == "Player"){
+			audio.PlayOneShot(playerHitSound);
+			audio.PlayOneShot(playerYell);
+			// Makes the touchdown collider solid so a tackled carrier cannot score.
+			touchdownCollider.isTrigger = false;
+			sacked = true;
+			opCharacter.animation.CrossFade("TackleVI");
+			footballPlayer.animation.CrossFade("FallBack");
+			Physics.IgnoreCollision(footballPlayer.collider, collider);
+			
+		}
+		
+	}
+	
+	public void shakeCamera()
+	{
+		if(sacked == true) {
+			cam1.active = true;
+			cam2.active = false;
+		}
+	}
+	
+	
+	
+	public IEnumerator  WaitToFallDown() {
+		if(sacked == true) {
+			audio.PlayOneShot(whistle, 0.3f);
+			yield return new WaitForSeconds(1.5f);
+			Application.LoadLevel("FinalScore13");
+		}
+	}
+	
+	}

@@ -1,0 +1,56 @@
+using UnityEngine;
+using System.Collections;
+[System.Serializable]
+public class newTimerIV : MonoBehaviour{
+
+	/// <summary>
+	/// Static with no Start reset, so 120 holds only for the first run; later runs begin from what
+	/// was left.
+	/// </summary>
+	static public float roundTime = 120;
+	public GUIText timerText;
+
+	public int thisSecond;
+	public int lastSecond;
+	
+    public void Update () {
+    StartCoroutine_Auto (stopTime());
+    }
+    
+    static public string outReadableTime (float fl_time_fp) {
+      int minutes;
+      int seconds;
+      int int_time;
+      string timeString;
+      
+      int_time = (int)(fl_time_fp);
+      minutes = int_time / 60;
+      seconds = int_time % 60;
+      timeString = minutes + ":";
+      if (seconds > 9)
+         timeString = timeString + seconds;
+      else
+         timeString = timeString + "0" + seconds;
+      return timeString;
+   }
+    
+public IEnumerator stopTime (){
+         thisSecond = Mathf.FloorToInt(Time.time);
+        
+         if ( thisSecond > lastSecond ){
+            roundTime -= 1;
+            timerText.text = outReadableTime(roundTime);
+         }
+         
+         if ( roundTime <= 1 ){
+            timerText.GetComponent<GUIText>().enabled = false;
+            yield return new WaitForSeconds (2);
+            Application.LoadLevel("FinalScore4");
+         }
+         
+         lastSecond = thisSecond;
+      }
+
+
+
+}
