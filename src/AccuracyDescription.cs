@@ -59,9 +59,9 @@ public class AccuracyDescription : UnityEngine.MonoBehaviour
 		// substitute matrix - only scale is altered from standard
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 		
-		GUI.Label (new Rect(RunDesc.pos1 , RunDesc.pos2, 600, 500), " Push and hold up on the D-PAD to run forward. Hold right on the D-PAD to turn right and left on the D-PAD to turn left.Capture the flag from 3 football players with the arrow over their head and run back to YOUR endzone to qualify..");
+		GUI.Label (new Rect(DummieDesc.pos1 , DummieDesc.pos2, 600, 500), " Push and hold up on the D-PAD to run forward. Hold right on the D-PAD to turn right and left on the D-PAD to turn left.Capture the flag from 3 football players with the arrow over their head and run back to YOUR endzone to qualify..");
 		
-		if(GUI.Button(new Rect(RunEasyButton.pos1, RunEasyButton.pos2, 100, 50), "EASY")){
+		if(GUI.Button(new Rect(DummieEasyButton.pos1, DummieEasyButton.pos2, 100, 50), "EASY")){
 		
 			// The static values below are assigned in the same click; the statics themselves are
 			// not destroyed by the scene change.
@@ -71,7 +71,7 @@ public class AccuracyDescription : UnityEngine.MonoBehaviour
 			EnemyAI.attackSpeed = 300;
 			easyMetal = true;
 			}
-		if(GUI.Button(new Rect(RunHardButton.pos1, RunHardButton.pos2, 100, 50), "HARD")){
+		if(GUI.Button(new Rect(DummieHardButton.pos1, DummieHardButton.pos2, 100, 50), "HARD")){
 		
 			Application.LoadLevel("CharacterCustomizationScreen");
 			chosenLevel = true;
@@ -79,7 +79,7 @@ public class AccuracyDescription : UnityEngine.MonoBehaviour
 			hardMetal = true;
 			}
 			
-			if(GUI.Button(new Rect(RunBackButton.pos1, RunBackButton.pos2, 100, 50), "BACK"))
+			if(GUI.Button(new Rect(DummieBackButton.pos1, DummieBackButton.pos2, 100, 50), "BACK"))
 		Application.LoadLevel("DirectionsScreen");
 		
 		GUI.matrix = svMat; // restore matrix

@@ -29,6 +29,7 @@ public class Animation2 : UnityEngine.MonoBehaviour
 			Vector3 angles = transform.eulerAngles;
 			angles.y = y;
 			transform.eulerAngles = angles;
+		 	moveDirection = new Vector3(0, 0, Input.GetAxis("Vertical"));
 		 	moveDirection = transform.TransformDirection(moveDirection);
 		 	moveDirection *= speed;
 			

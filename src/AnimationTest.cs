@@ -15,7 +15,7 @@ public class AnimationTest : MonoBehaviour
 	private float playerSpeed = 6.0f;
 	public GameObject playerObject;
 	public CharacterController IPlayer;
-	public l cameraShake;
+	public SmoothFollow cameraShake;
 	public GameObject grassSound;
 	public GameObject breathingSound;
 	public int cameraSpeed = 60;
@@ -81,7 +81,8 @@ public class AnimationTest : MonoBehaviour
 		playerObject.animation["RunningNoBall"].speed = 1.3f;
 		playerObject.animation["RunningNoBall"].layer = 2;
 		playerObject.animation["RunningNoBall"].wrapMode = WrapMode.Loop;
-
+		// The carrier is ready when its wave starts.
+		isReady = true;
 
 	}
 

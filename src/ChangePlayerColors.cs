@@ -326,9 +326,9 @@ numberToEdit = GUI.TextField(new Rect(10, 100, 100, 20), numberToEdit, 2);
 // active before this point.
 GUI.skin = customFont;
 ShowLoading();
-	// The back button's position comes from RunBackButton's static pos1 and pos2, not from fixed
+	// The back button's position comes from DummieBackButton's static pos1 and pos2, not from fixed
 	// numbers.
-	if(GUI.Button (new Rect (RunBackButton.pos1,RunBackButton.pos2, 100, 30), "BACK",customStyle)) 
+	if(GUI.Button (new Rect (DummieBackButton.pos1,DummieBackButton.pos2, 100, 30), "BACK",customStyle)) 
 	{
 	buttonSound.audio.Play();
 	Application.LoadLevel("Run The Ball");

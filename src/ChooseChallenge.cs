@@ -102,7 +102,7 @@ public GUITexture Level10Lock;
 /// Price thresholds for challenges 4 to 10 are 5000, 7000, 10000, 15000, 25000, 30000 and 35000,
 /// the same amounts deducted in OnGUI.
 /// </summary>
-public void OnAwake () {
+public void Awake () {
 
 	//When the inBank Score is equal to the amount to be able to buy a level, unlock the level
 	if (Wallet.wallet >= 5000)
@@ -379,7 +379,7 @@ public void OnGUI () {
        	 Level6Lock.enabled = false;
        	//Button code
        	buyLevel6RB = true;
-       	// showButton3 is raised from 2 to 3 just below in the same pass, and Start and OnAwake
+       	// showButton3 is raised from 2 to 3 just below in the same pass, and Start and Awake
        	// read 3 to hide the lock.
        	showButton3 = 2;
        	//Take this freaking money i earned

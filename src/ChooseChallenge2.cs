@@ -75,7 +75,7 @@ public class ChooseChallenge2 : MonoBehaviour
 	public GUIStyle customStyle;
 	public GUIStyle customStyle2;
 	
-	public virtual void OnAwake()
+	public virtual void Awake()
 	{
 		GameSaveAndLoadNoDelete.LoadData();
 		
@@ -311,7 +311,7 @@ public class ChooseChallenge2 : MonoBehaviour
 					Level5Lock.enabled = false;
 					buyLevel5OC = true;
 					// Setting 2 here is bumped to 3 by the check below in this same OnGUI pass; 3
-					// is the value Start and OnAwake read to keep the level 5 lock texture hidden
+					// is the value Start and Awake read to keep the level 5 lock texture hidden
 					// when the scene is entered again.
 					showButton2 = 2;
 					// The deduction relies on unlock2 having been true this frame, so the wallet
@@ -368,7 +368,7 @@ public class ChooseChallenge2 : MonoBehaviour
 					changeSound.audio.Play();
 					Level4Lock.enabled = false;
 					buyLevel4OC = true;
-					// Same 2-then-3 handshake as level 5, read by Start and OnAwake through
+					// Same 2-then-3 handshake as level 5, read by Start and Awake through
 					// showButton == 3.
 					showButton = 2;
 					// Gated by unlock, which is set when the wallet holds at least 5000. Example:

@@ -116,7 +116,7 @@ public class ChooseChallenge3 : MonoBehaviour
 	/// Loads the saved data first, so the unlock flags and lock textures below reflect the stored
 	/// balance and purchase states.
 	/// </summary>
-	public virtual void OnAwake(){
+	public virtual void Awake(){
 		GameSaveAndLoadNoDelete.LoadData();
 		
 		// Each threshold equals that wave's price: 5000 for wave 4, then 7000, 10000, 15000,

@@ -31,7 +31,7 @@ public class EndZoneDescription : MonoBehaviour {
 	}
     public void Update () {
     	// These tweens move the scene objects only. The label and buttons below take their
-    	// positions from the RunDesc, RunEasyButton, RunHardButton and RunBackButton statics.
+    	// positions from the DummieDesc, DummieEasyButton, DummieHardButton and DummieBackButton statics.
     	iTween.MoveTo(easyButton, new Vector2(250, 430), 3);
     	iTween.MoveTo(hardButton, new Vector2(450, 430), 3);
     	iTween.MoveTo(desc, new Vector2(100, 250), 3);
@@ -49,10 +49,10 @@ public class EndZoneDescription : MonoBehaviour {
 		var svMat = GUI.matrix;
 		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, scale);
         
-        GUI.Label(new Rect(RunDesc.pos1, RunDesc.pos2, 600, 500), "Push and hold up on the D-PAD to run forward. Hold right on the D-PAD to turn right and left on the D-PAD to turn left. Capture the flag from the football player with the arrow over his head and run back to YOUR endzone to qualify.");
+        GUI.Label(new Rect(DummieDesc.pos1, DummieDesc.pos2, 600, 500), "Push and hold up on the D-PAD to run forward. Hold right on the D-PAD to turn right and left on the D-PAD to turn left. Capture the flag from the football player with the arrow over his head and run back to YOUR endzone to qualify.");
         
         
-        if(GUI.Button(new Rect (RunEasyButton.pos1, RunEasyButton.pos2, 100, 50), "EASY")) {
+        if(GUI.Button(new Rect (DummieEasyButton.pos1, DummieEasyButton.pos2, 100, 50), "EASY")) {
   				// Static fields outlive the scene load, so setting them after LoadLevel still
   				// reaches the customization screen.
   				Application.LoadLevel("CharacterCustomizationScreen");
@@ -63,14 +63,14 @@ public class EndZoneDescription : MonoBehaviour {
   				easyMetal = true;		
   		}
   		
-  		if(GUI.Button(new Rect (RunHardButton.pos1, RunHardButton.pos2, 100, 50), "HARD")) {
+  		if(GUI.Button(new Rect (DummieHardButton.pos1, DummieHardButton.pos2, 100, 50), "HARD")) {
   				Application.LoadLevel("CharacterCustomizationScreen");
   				chosenLevel = true;
   				EnemyAI.attackSpeed = 400;
   				hardMetal = true;
   		}
   		
-  		if(GUI.Button(new Rect (RunBackButton.pos1, RunBackButton.pos2, 100, 50), "BACK")) {
+  		if(GUI.Button(new Rect (DummieBackButton.pos1, DummieBackButton.pos2, 100, 50), "BACK")) {
   				Application.LoadLevel("DirectionsScreen");		
   		}
   		

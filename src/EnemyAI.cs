@@ -71,6 +71,7 @@ public class EnemyAI : MonoBehaviour
 		findMainPlayer=GameObject.Find("NewFootballPlayer");
 		if (!target) 
 			target = GameObject.FindWithTag("Player").transform;
+		StartCoroutine(Main());
 		 // The loop continues while any one of the three sacked flags is still false.
 		 while(!TackleTruckPlayer.sacked || !cm.sacked || !TacklePlayerBehind.sacked)
 		{
@@ -128,6 +129,7 @@ public class EnemyAI : MonoBehaviour
 					time+=Time.deltaTime;
 					angle = Mathf.Abs(RotateTowardsPosition (target.position, rotateSpeed));
 					float move=Mathf.Clamp01 ((90-angle)/90);
+					direction = transform.TransformDirection(Vector3.forward * attackSpeed * move);
 					characterController.SimpleMove( direction);
 		
 					yield return null;

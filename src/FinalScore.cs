@@ -42,10 +42,10 @@ public class FinalScore : MonoBehaviour {
 			
 				GUI.Label (new Rect(300, 150, 500, 500),"YOU QUALIFIED!!! ");			
 				
-				if(AccuracyDescription.easyMetal==hardButtonPressed)
+				if(AccuracyDiscription.easyMetal==hardButtonPressed)
 				easyGold=true;
 				
-				if(AccuracyDescription.hardMetal==hardButtonPressed)
+				if(AccuracyDiscription.hardMetal==hardButtonPressed)
 				hardGold=true;
 		}
 		else 

@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class GameSaveAndLoad : MonoBehaviour {
 
-public void OnAwake()  {
+public void Awake()  {
 // Passing the component keeps its whole GameObject alive across scene loads.
 DontDestroyOnLoad(this);
 }
@@ -93,7 +93,7 @@ FinalScoreVIII.Level6Complete = PlayerPrefs.GetInt("Level7", FinalScoreVIII.Leve
 FinalScoreVIII.Level7Complete = PlayerPrefs.GetInt("Level8", FinalScoreVIII.Level7Complete);
 FinalScoreVIII.Level8Complete = PlayerPrefs.GetInt("Level9", FinalScoreVIII.Level8Complete);
 FinalScoreVIII.Level9Complete = PlayerPrefs.GetInt("Level10", FinalScoreVIII.Level9Complete);
-FinalScoreVIII.Level10Complete = PlayerPrefs.GetInt("Level11", FinalScoreVIII.Level10Complete);
+FinalScoreVIII.Level10Complete = PlayerPrefs.GetInt("Level1", FinalScoreVIII.Level10Complete);
 FinalScoreXII.Level1Complete = PlayerPrefs.GetInt("Level2", FinalScoreXII.Level1Complete);
 FinalScoreXII.Level2Complete = PlayerPrefs.GetInt("Level3", FinalScoreXII.Level2Complete);
 FinalScoreXII.Level3Complete = PlayerPrefs.GetInt("Level4", FinalScoreXII.Level3Complete);
@@ -108,7 +108,7 @@ FinalScoreIX.Level6Complete = PlayerPrefs.GetInt("Level7", FinalScoreIX.Level6Co
 FinalScoreIX.Level7Complete = PlayerPrefs.GetInt("Level8", FinalScoreIX.Level7Complete);
 FinalScoreIX.Level8Complete = PlayerPrefs.GetInt("Level9", FinalScoreIX.Level8Complete);
 FinalScoreIX.Level9Complete = PlayerPrefs.GetInt("Level10", FinalScoreIX.Level9Complete);
-FinalScoreIX.Level10Complete = PlayerPrefs.GetInt("Level11", FinalScoreIX.Level10Complete);
+FinalScoreIX.Level10Complete = PlayerPrefs.GetInt("Level1", FinalScoreIX.Level10Complete);
 // Keys use the same plus-three offset as SaveData.
 ChooseChallenge.showButton = PlayerPrefs.GetInt("UnlockLevel4", ChooseChallenge.showButton);
 ChooseChallenge.showButton2 = PlayerPrefs.GetInt("UnlockLevel5", ChooseChallenge.showButton2);

@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class GameSaveAndLoadNoDelete : MonoBehaviour {
 
-public void OnAwake()  {
+public void Awake()  {
 DontDestroyOnLoad(this);
 }
 public void Update()  {

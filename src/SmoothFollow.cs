@@ -11,7 +11,7 @@ public class SmoothFollow : MonoBehaviour {
 	public float height = 5f;
 	public float heightDamping = 2f;
 	public float rotationDamping = 3f;
-	public CameraShake2 camShake;
+	public ShakeTheCamera camShake;
 	public float startingShakeDistance = 0.8f; 
 	public float decreasePercentage = 0.5f;
 	public float shakeSpeed = 55;
@@ -63,7 +63,7 @@ public class SmoothFollow : MonoBehaviour {
 	/// Sways cam's local x along a sine wave, one full cycle per shake. Each cycle shrinks the
 	/// amplitude by decreasePercentage.
 	/// </summary>
-	IEnumerator CameraShake()
+	public IEnumerator CameraShake()
 {
 	//starts a timer
 	var hitTime = Time.time;

@@ -47,10 +47,10 @@ public class SpringGoalDiscription : MonoBehaviour {
        
 	 
 	 //Description
-	 GUI.Label(new Rect(RunDesc.pos1,RunDesc.pos2,600,500), "Push and hold up on the D-PAD to run forward. Hold right on the D-PAD to turn right and left on the D-PAD to turn left. Avoid the Opposing football players and the dummies. Get to the endzone to qualify.");
+	 GUI.Label(new Rect(DummieDesc.pos1,DummieDesc.pos2,600,500), "Push and hold up on the D-PAD to run forward. Hold right on the D-PAD to turn right and left on the D-PAD to turn left. Avoid the Opposing football players and the dummies. Get to the endzone to qualify.");
 	 
 	  //easy button
-	 if(GUI.Button(new Rect(RunEasyButton.pos1,RunEasyButton.pos2,100,50), "EASY")){
+	 if(GUI.Button(new Rect(DummieEasyButton.pos1,DummieEasyButton.pos2,100,50), "EASY")){
 	 	 chosenLevel = true;
 		 // The static fields outlive the scene load, so the values assigned below still reach
 		 // later scenes.
@@ -62,7 +62,7 @@ public class SpringGoalDiscription : MonoBehaviour {
 	 }
 	 
 	 	 //hard button
-	 if(GUI.Button(new Rect(RunHardButton.pos1,RunHardButton.pos2,100,50), "HARD")){
+	 if(GUI.Button(new Rect(DummieHardButton.pos1,DummieHardButton.pos2,100,50), "HARD")){
 	 	 chosenLevel = true;
 		 Application.LoadLevel ("CharacterCustomizationScreen");
 		 //Select Level
@@ -71,7 +71,7 @@ public class SpringGoalDiscription : MonoBehaviour {
 		 }
 	 
 	 //back button
-	 if(GUI.Button(new Rect(RunBackButton.pos1,RunBackButton.pos2,100,50), "BACK")){
+	 if(GUI.Button(new Rect(DummieBackButton.pos1,DummieBackButton.pos2,100,50), "BACK")){
 	 	Application.LoadLevel ("DirectionsScreen");
 		 }
 		 

@@ -10,7 +10,7 @@ public class StartWeather2 : MonoBehaviour
 	public static bool startTheWeather;
 	public ParticleEmitter weatherStarter;
 	
-		void OnAwake(){
+		void Awake(){
 		startTheWeather = false;
 		
 	}

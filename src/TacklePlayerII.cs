@@ -14,7 +14,7 @@ public class TacklePlayerII : MonoBehaviour {
 	public static bool sacked;
 	private GameObject whistle;
 	public GameObject destroyArrow;
-	public l cameraShake;
+	public SmoothFollow cameraShake;
 	public int money = 500;
 	public static int earnMoney;
 	private GameObject cameraRemove;

@@ -13,7 +13,7 @@ public class TacklePlayerIV : MonoBehaviour {
 	public static bool sacked;
 	public Collider touchdownCollider;
 	public EnemyAI stopOpponents;
-	public l cameraShake;
+	public SmoothFollow cameraShake;
 	public GameObject flag;
 	public GameObject touchDown;
 	public Collider baracade;

@@ -19,7 +19,7 @@ public class TacklePlayerflag1 : MonoBehaviour
 	public static bool sacked;
 	public Collider touchdownCollider;
 	public EnemyAI stopOpponents;
-	public l cameraShake;
+	public SmoothFollow cameraShake;
 	public GameObject flag;
 	public GameObject destroyFlagPlayer;
 	

@@ -17,7 +17,7 @@ public class TacklePlayerflag2 : MonoBehaviour
 	public EnemyAI stopOpponents;
 	public GameObject destroyFlagPlayer;
 	
-	public l cameraShake;
+	public SmoothFollow cameraShake;
 	public GameObject flag;
 	// Use this for initialization
 	public virtual void Start()

@@ -22,7 +22,7 @@ public class TacklePlayerflagL14 : MonoBehaviour
 	public GameObject OpfootballPlayer5;
 	public GameObject OpfootballPlayer6;
 	public GameObject OpfootballPlayer7;
-	public l cameraShake;
+	public SmoothFollow cameraShake;
 	public GameObject flag;
 	public GameObject destroyFlagPlayer;
 	

@@ -26,7 +26,7 @@ public class TacklePlayerflagL16 : MonoBehaviour
 	public GameObject OpfootballPlayer5;
 	public GameObject OpfootballPlayer6;
 	public GameObject OpfootballPlayer7;
-	public l cameraShake;
+	public SmoothFollow cameraShake;
 	public GameObject flag;
 	public GameObject destroyFlagPlayer;
 	

@@ -364,7 +364,7 @@ public class Upgrades : MonoBehaviour
 			PaddingLevel1 = false;
 			PaddingLevel3 = false;
 			PaddingLevel3 = false;
-			numberOfHits = 9;
+			numberOfHits2 = 9;
 			Wallet.wallet-=10000;
 		}
 		
@@ -378,7 +378,7 @@ public class Upgrades : MonoBehaviour
 			PaddingLevel2 = false;
 			PaddingLevel1 = false;
 			PaddingLevel1 = false;
-			numberOfHits = 16;
+			numberOfHits3 = 16;
 			Wallet.wallet-=20000;
 		}
 	}

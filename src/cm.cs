@@ -26,7 +26,7 @@ public class cm : MonoBehaviour {
 	private GameObject keepCameraOn;
 	private GameObject snarl;
 	public AnimationTest turnOffControls;
-	public l cameraShake;
+	public SmoothFollow cameraShake;
 	public int Speed = 100;
 	public Camera cam1;
 	public Camera cam2;

@@ -1,0 +1,245 @@
+using UnityEngine;
+using Xunit;
+
+// Jobs 1-9: the menus, the shop and progress.
+public class MenuTests : Scene
+{
+	static void TitleScreen()
+	{
+		Add<NewMainMenu>("NewMainMenu");
+		Add<NewGameButton>("NewGameButton");
+		Add<ContinueButton>("ContinueButton");
+		Add<Exit>("Exit");
+	}
+
+	[Fact]
+	public void TitleMenuStartsContinuesAndQuits()
+	{
+		Engine.Scenes["TitleScreen"] = TitleScreen;
+		Load("TitleScreen");
+		Engine.Step();
+		Assert.Equal(new[] { "NEW GAME", "CONTINUE", "EXIT" }, GUI.Drawn);
+
+		Press("NEW GAME");
+		Assert.True(NewMainMenu.isNewGame);
+		Assert.Equal("Run The Ball", Application.loadedLevelName);
+
+		Wallet.wallet = 2500;
+		GameSaveAndLoad.SaveData();
+		Wallet.wallet = 0;
+		Load("TitleScreen");
+		Press("CONTINUE");
+		Assert.False(NewMainMenu.isNewGame);
+		Assert.Equal(2500, Wallet.wallet);
+		Assert.Equal("Run The Ball", Application.loadedLevelName);
+
+		Load("TitleScreen");
+		GUI.Press("EXIT");
+		Assert.False(Engine.Step(2));
+	}
+
+	[Fact]
+	public void ChoosingAChallengeSetsOnlyItsFlag()
+	{
+		ChallengeSelect.runTheBallselected = ChallengeSelect.catchTheRunningback = true;
+		GameObject menu = Obj("ChallengeSelect");
+		Add<ChallengeSelect>(menu);
+		Add<ChooseYourChallengeTitle>(menu);
+		Engine.Step();
+		Assert.Contains("Choose Your Challenge", GUI.Drawn);
+
+		Press("OBSTACLES");
+		Assert.True(ChallengeSelect.ObsticlesChallenge);
+		Assert.False(ChallengeSelect.runTheBallselected);
+		Assert.False(ChallengeSelect.catchTheRunningback);
+		Assert.Equal("CharacterCustomizationScreen", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void CustomisingThePlayerDressesItAndGoesOnByChallenge()
+	{
+		Obj("ButtonSound");
+		ChangePlayerColors colors = Add<ChangePlayerColors>("Customise");
+		Engine.Step();
+		GUI.Type("Joe Runner", "123");
+		Press("Blue");
+		Assert.Equal("someTexture7", colors.myCharacter.renderer.material.mainTexture.name);
+		Assert.Equal("blueHelmet", colors.helmet.renderer.material.mainTexture.name);
+		Assert.Equal("Joe Runner", colors.jerseyName.text);
+		Assert.Equal("12", colors.JerseyNumberRight1.text);
+
+		Press("style2");
+		Assert.Equal("altBluesomeTexture7", colors.myCharacter.renderer.material.mainTexture.name);
+		Assert.Equal(Color.black, colors.jerseyNumberFront.renderer.material.color);
+		Press("colorBlackSkinTex");
+		Assert.Same(ChangePlayerColors.shareTexture, colors.myCharacter.renderer.material.mainTexture);
+
+		ChallengeSelect.runTheBallselected = ChallengeSelect.ObsticlesChallenge = false;
+		ChallengeSelect.catchTheRunningback = true;
+		Press("DONE", 1);
+		Assert.Equal("DirectionsScreenStopTheRunningback", Application.loadedLevelName);
+		Obj("ButtonSound");
+		Add<ChangePlayerColors>("Customise");
+		Engine.Step();
+		Press("BACK", 1);
+		Assert.Equal("Run The Ball", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void WaveShowsTheCustomisation()
+	{
+		ChangePlayerColors.shareTexture = new Texture { name = "jersey" };
+		ChangePlayerColors.shareHelmetTexture = new Texture { name = "helmet" };
+		ChangePlayerColors.shareTextureField = new Texture { name = "field" };
+		ChangePlayerColors.stringToEdit = "Joe";
+		ChangePlayerColors.numberToEdit = "7";
+		ChangePlayerColors.RegularJersey = false;
+		ChangePlayerColors.altJersey = ChangePlayerColors.blackIsSet = true;
+		CustomColor1 player = Add<CustomColor1>("Player");
+		CustomColorField field = Add<CustomColorField>("Field");
+		field.myField.renderer.materials = new[] { new Material(), new Material(), new Material() };
+		CustomJersey jersey = Add<CustomJersey>("Jersey");
+		Engine.Step();
+		Assert.Equal("jersey", player.myCharacter.renderer.material.mainTexture.name);
+		Assert.Equal("helmet", player.helmet.renderer.material.mainTexture.name);
+		Assert.Equal("field", field.myField.renderer.materials[1].mainTexture.name);
+		Assert.Equal("grasstexture", field.myField.renderer.materials[0].mainTexture.name);
+		Assert.Equal("Joe", jersey.jerseyName.text);
+		Assert.Equal("7", jersey.jerseyNumberback.text);
+		Assert.Equal(Color.yellow, jersey.jerseyName.renderer.material.color);
+	}
+
+	// A challenge menu with the sounds it looks up, after its first frame.
+	static T Menu<T>() where T : MonoBehaviour, new()
+	{
+		Obj("ButtonSound");
+		Obj("ChangeSound");
+		T menu = Add<T>("Menu");
+		Engine.Step();
+		return menu;
+	}
+
+	[Fact]
+	public void PickingAWaveLoadsItsScene()
+	{
+		NewMainMenu.isNewGame = true;
+		Menu<ChooseChallenge>();
+		Engine.Step();
+		Press("1", 1);
+		Assert.True(ChooseChallenge.canRestartWave1);
+		Assert.Equal("Wave1", Application.loadedLevelName);
+
+		Menu<ChooseChallenge2>();
+		Press("3", 1);
+		Assert.True(ChooseChallenge2.canRestartWave3);
+		Assert.Equal("Wave3Obsticles", Application.loadedLevelName);
+
+		Menu<ChooseChallenge3>();
+		Press("2", 1);
+		Assert.Equal("Wave2StopRunningback", Application.loadedLevelName);
+
+		Menu<ChooseChallenge3>();
+		Press("BACK", 1);
+		Assert.Equal("CharacterCustomizationScreen", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void BuyingAWaveTakesTheMoneyAndSavesThePurchase()
+	{
+		NewMainMenu.isNewGame = false;
+		ChooseChallenge.buyLevel4RB = false;
+		ChooseChallenge.showButton = 1;
+		Wallet.wallet = 4000;
+		ChooseChallenge menu = Menu<ChooseChallenge>();
+		Press("$5000");
+		Assert.Equal(4000, Wallet.wallet);
+		Assert.False(ChooseChallenge.buyLevel4RB);
+		Assert.True(menu.Level4Lock.enabled);
+
+		Wallet.wallet = 6000;
+		Engine.Step();
+		Press("$5000");
+		Assert.Equal(1000, Wallet.wallet);
+		Assert.True(ChooseChallenge.buyLevel4RB);
+		Assert.False(menu.Level4Lock.enabled);
+		Assert.True(PlayerPrefsX.GetBool("Level 4"));
+		Assert.Contains("4", GUI.Drawn);
+	}
+
+	[Fact]
+	public void BuyingPaddingSetsItsHitCount()
+	{
+		Obj("ButtonSound");
+		Upgrades.isUsedPaddingL2 = false;
+		Upgrades.PaddingLevel2 = false;
+		Wallet.wallet = 9000;
+		Upgrades shop = Add<Upgrades>("Shop");
+		shop.paddingL2.pixelInset = new Rect(100, 100, 50, 50);
+		shop.RunningSpeedx3.pixelInset = new Rect(200, 100, 50, 50);
+		Input.mousePosition = new Vector3(120, 120, 0);
+		Engine.Step();
+		Input.Hold("mouse 0");
+		Engine.Step();
+		Assert.Equal(9000, Wallet.wallet);
+		Assert.False(Upgrades.PaddingLevel2);
+
+		Input.Release("mouse 0");
+		Wallet.wallet = 12000;
+		Engine.Step();
+		Input.Hold("mouse 0");
+		Engine.Step(2);
+		Assert.Equal(2000, Wallet.wallet);
+		Assert.True(Upgrades.PaddingLevel2);
+		Assert.Equal(9, Upgrades.numberOfHits2);
+
+		Input.Release("mouse 0");
+		Wallet.wallet = 10000;
+		Input.mousePosition = new Vector3(220, 120, 0);
+		Engine.Step();
+		Input.Hold("mouse 0");
+		Engine.Step();
+		Assert.Equal(0, Wallet.wallet);
+		Assert.Equal(550, Upgrades.RunningSpeedValue);
+	}
+
+	[Fact]
+	public void ProgressIsSavedAndRestoredOnContinue()
+	{
+		NewMainMenu.isNewGame = false;
+		Add<GameSaveAndLoad>("Save");
+		Add<GameSaveAndLoadNoDelete>("SaveNoDelete");
+		Wallet.wallet = 7000;
+		FinalScoreVIII.Level10Complete = FinalScoreIX.Level10Complete = 2;
+		FinalScoreXII.Level3Complete = FinalScoreIX.Level3Complete = 1;
+		ChooseChallenge2.buyLevel5OC = true;
+		ExitGameCompleteScreen.truckTrophy = true;
+		GameSaveAndLoad.SaveData();
+		GameSaveAndLoadNoDelete.SaveData();
+
+		Wallet.wallet = 0;
+		FinalScoreVIII.Level10Complete = FinalScoreXII.Level3Complete = 0;
+		ChooseChallenge2.buyLevel5OC = ExitGameCompleteScreen.truckTrophy = false;
+		Engine.Scenes["TitleScreen"] = TitleScreen;
+		Load("TitleScreen");
+		Assert.NotNull(GameObject.Find("Save"));
+		Assert.NotNull(GameObject.Find("SaveNoDelete"));
+		Engine.Step();
+		Press("CONTINUE");
+		Assert.Equal(7000, Wallet.wallet);
+		Assert.Equal(2, FinalScoreVIII.Level10Complete);
+		Assert.Equal(1, FinalScoreXII.Level3Complete);
+
+		Menu<ChooseChallenge2>();
+		Assert.True(ChooseChallenge2.buyLevel5OC);
+		Assert.True(ExitGameCompleteScreen.truckTrophy);
+	}
+
+	[Fact]
+	public void WalletIsDrawn()
+	{
+		Wallet.wallet = 1234;
+		Add<Wallet>("Wallet");
+		Engine.Step();
+		Assert.Equal(new[] { "Wallet:$1234" }, GUI.Drawn);
+	}
+}
