@@ -47,6 +47,7 @@ namespace UnityEngine
 			Application.isLoadingLevel = false;
 			Screen.width = 480;
 			Screen.height = 320;
+			Physics.gravity = new Vector3(0, -9.81f, 0);
 			Input.Clear();
 			GUI.Clear();
 		}

@@ -98,12 +98,19 @@ namespace UnityEngine
 		public static void print(object message) { Debug.Log(message); }
 
 		// Calls a message by name; one that returns IEnumerator runs as a coroutine. Returns false when the script has no such method.
+		static readonly Dictionary<string, MethodInfo> messages = new Dictionary<string, MethodInfo>();
+
 		internal bool Message(string methodName, object value, bool withValue)
 		{
-			MethodInfo m = null;
-			for (Type t = GetType(); m == null && t != typeof(MonoBehaviour); t = t.BaseType)
-				foreach (MethodInfo candidate in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					if (candidate.Name == methodName && candidate.GetParameters().Length <= (withValue ? 1 : 0)) m = candidate;
+			string key = GetType().FullName + "." + methodName + withValue;
+			MethodInfo m;
+			if (!messages.TryGetValue(key, out m))
+			{
+				for (Type t = GetType(); m == null && t != typeof(MonoBehaviour); t = t.BaseType)
+					foreach (MethodInfo candidate in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+						if (candidate.Name == methodName && candidate.GetParameters().Length <= (withValue ? 1 : 0)) m = candidate;
+				messages[key] = m;
+			}
 			if (m == null) return false;
 			try
 			{
