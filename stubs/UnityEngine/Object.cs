@@ -35,18 +35,6 @@ namespace UnityEngine
 			copy.name = source.name + "(Clone)";
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
-			foreach (Object o in map.Values)
-			{
-				Component c = o as Component;
-				if (c == null) continue;
-				// references to the original's own parts point at the copy's
-				for (Type t = c.GetType(); t != typeof(Component); t = t.BaseType)
-					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					{
-						Object v = f.GetValue(c) as Object;
-						if (!ReferenceEquals(v, null) && map.ContainsKey(v)) f.SetValue(c, map[v]);
-					}
-			}
 			if (copy.activeInHierarchy) copy.Awaken();
 			return map[original];
 		}
@@ -60,13 +48,10 @@ namespace UnityEngine
 		public GameObject gameObject { get { return owner; } }
 		public Transform transform { get { return owner.transform; } }
 		public override string name { get { return owner.name; } set { owner.name = value; } }
-		public string tag { get { return owner.tag; } set { owner.tag = value; } }
 		public Animation animation { get { return owner.animation; } }
 		public AudioSource audio { get { return owner.audio; } }
 		public Renderer renderer { get { return owner.renderer; } }
 		public Collider collider { get { return owner.collider; } }
-		public Rigidbody rigidbody { get { return owner.rigidbody; } }
-		public GUIText guiText { get { return owner.guiText; } }
 		public Component GetComponent(Type type) { return owner.GetComponent(type); }
 		public T GetComponent<T>() where T : Component { return owner.GetComponent<T>(); }
 		public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
@@ -131,7 +116,6 @@ namespace UnityEngine
 		internal bool activeSelf = true, keep;
 		public string tag = "Untagged";
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
