@@ -75,6 +75,7 @@ public static  void LoadData()  {
 // in-memory value.
 if(NewMainMenu.isNewGame) {
 PlayerPrefs.DeleteAll();
+NewMainMenu.isNewGame = false;
 } else {
 // Int reads pass the current value as the default, so a missing key leaves the field as it was.
 Wallet.wallet = PlayerPrefs.GetInt("Wallet", Wallet.wallet);

@@ -15,13 +15,16 @@ public class NewMainMenu : MonoBehaviour {
 
 		if(GUI.Button(new Rect(NewGameButton.pos1, NewGameButton.pos2, 100, 50), "NEW GAME")){
 			isNewGame = true;
+			//wipe the old save once
+			GameSaveAndLoadNoDelete.LoadData();
 			Application.LoadLevel("Run The Ball");
 		}
 
 		if(GUI.Button(new Rect(ContinueButton.pos1, ContinueButton.pos2, 100, 50), "CONTINUE")){
 			isNewGame = false;
-			//bring back the wallet and the level results
+			//bring back the wallet, the level results, purchases and trophies
 			GameSaveAndLoad.LoadData();
+			GameSaveAndLoadNoDelete.LoadData();
 			Application.LoadLevel("Run The Ball");
 		}
 

@@ -20,8 +20,9 @@ public class MenuTests : Scene
 		Engine.Step();
 		Assert.Equal(new[] { "NEW GAME", "CONTINUE", "EXIT" }, GUI.Drawn);
 
+		PlayerPrefs.SetInt("Wallet", 9000);
 		Press("NEW GAME");
-		Assert.True(NewMainMenu.isNewGame);
+		Assert.Equal(-1, PlayerPrefs.GetInt("Wallet", -1));
 		Assert.Equal("Run The Ball", Application.loadedLevelName);
 
 		Wallet.wallet = 2500;
@@ -205,33 +206,36 @@ public class MenuTests : Scene
 	[Fact]
 	public void ProgressIsSavedAndRestoredOnContinue()
 	{
-		NewMainMenu.isNewGame = false;
-		Add<GameSaveAndLoad>("Save");
-		Add<GameSaveAndLoadNoDelete>("SaveNoDelete");
-		Wallet.wallet = 7000;
-		FinalScoreVIII.Level10Complete = FinalScoreIX.Level10Complete = 2;
-		FinalScoreXII.Level3Complete = FinalScoreIX.Level3Complete = 1;
-		ChooseChallenge2.buyLevel5OC = true;
-		ExitGameCompleteScreen.truckTrophy = true;
-		GameSaveAndLoad.SaveData();
-		GameSaveAndLoadNoDelete.SaveData();
-
-		Wallet.wallet = 0;
-		FinalScoreVIII.Level10Complete = FinalScoreXII.Level3Complete = 0;
-		ChooseChallenge2.buyLevel5OC = ExitGameCompleteScreen.truckTrophy = false;
+		// A new game: its touchdown's save outlives a visit to the obstacles menu.
 		Engine.Scenes["TitleScreen"] = TitleScreen;
 		Load("TitleScreen");
+		Add<GameSaveAndLoad>("Save");
+		Add<GameSaveAndLoadNoDelete>("SaveNoDelete");
+		Engine.Step();
+		Press("NEW GAME");
 		Assert.NotNull(GameObject.Find("Save"));
 		Assert.NotNull(GameObject.Find("SaveNoDelete"));
+		Wallet.wallet = 2000;
+		GameSaveAndLoad.SaveData();
+		Menu<ChooseChallenge2>();
+		Assert.Equal(2000, PlayerPrefs.GetInt("Wallet", 0));
+
+		// A wave bought, then each challenge's own results saved by a touchdown.
+		Wallet.wallet = 6000;
+		Engine.Step();
+		Press("$5000");
+		FinalScoreVIII.Level1Complete = FinalScoreXII.Level2Complete = FinalScoreIX.Level3Complete = 1;
+		ChooseChallenge.showButton = 3;
+		GameSaveAndLoad.SaveData();
+
+		Restart();
+		Load("TitleScreen");
 		Engine.Step();
 		Press("CONTINUE");
-		Assert.Equal(7000, Wallet.wallet);
-		Assert.Equal(2, FinalScoreVIII.Level10Complete);
-		Assert.Equal(1, FinalScoreXII.Level3Complete);
-
-		Menu<ChooseChallenge2>();
-		Assert.True(ChooseChallenge2.buyLevel5OC);
-		Assert.True(ExitGameCompleteScreen.truckTrophy);
+		Assert.Equal(1000, Wallet.wallet);
+		Assert.True(ChooseChallenge2.buyLevel4OC);
+		Assert.Equal(new[] { 1, 1, 1, 0 }, new[] { FinalScoreVIII.Level1Complete, FinalScoreXII.Level2Complete, FinalScoreIX.Level3Complete, FinalScoreVIII.Level3Complete });
+		Assert.Equal(new[] { 3, 3, 0 }, new[] { ChooseChallenge.showButton, ChooseChallenge2.showButton, ChooseChallenge3.showButton });
 	}
 
 	[Fact]

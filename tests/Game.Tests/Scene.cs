@@ -14,7 +14,7 @@ public abstract class Scene : IDisposable
 	protected Scene()
 	{
 		Environment.SetEnvironmentVariable("PLAYERPREFS", prefs);
-		Engine.Reset();
+		Restart();
 		Engine.Scenes.Clear();
 	}
 
@@ -59,6 +59,19 @@ public abstract class Scene : IDisposable
 
 	static UnityEngine.Object Set(UnityEngine.Object o, string name) { o.name = name; return o; }
 	static GameObject Inactive(string name) { GameObject go = new GameObject(name); go.active = false; return go; }
+
+	// A restart of the program: the game's statics back to their first values, an empty scene; PlayerPrefs stays.
+	protected static void Restart()
+	{
+		foreach (Type type in typeof(NewMainMenu).Assembly.GetTypes())
+		{
+			if (type.ContainsGenericParameters) continue;
+			foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+				if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+			if (type.TypeInitializer != null) type.TypeInitializer.Invoke(null, null);
+		}
+		Engine.Reset();
+	}
 
 	protected static void Press(string button, int frames = 2) { GUI.Press(button); Engine.Step(frames); }
 
