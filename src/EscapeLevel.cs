@@ -4,8 +4,8 @@ public class EscapeLevel : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		// The Return key goes straight back to the directions screen.
-		if(Input.GetKeyDown("return"))
+		// The Escape key goes straight back to the directions screen.
+		if(Input.GetKeyDown("escape"))
 	        Application.LoadLevel("DirectionsScreen");
 
 	}

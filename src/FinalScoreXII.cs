@@ -145,9 +145,9 @@ public class FinalScoreXII : MonoBehaviour
 		 
 		
 		 	
-		 	 // A round time above 1 fails regardless of the touchdown flag, because this branch is
+		 	 // A round time of 1 or less (the time ran out) fails regardless of the touchdown flag, because this branch is
 		 	 // tested first.
-		 	 if (newTimer.roundTime > 1)
+		 	 if (newTimer.roundTime <= 1)
 		 	 {
 		 	 
 			      	 GUI.Label (new Rect(250, 150, 500, 500),  "YOU DID NOT QUALIFY!!! ");

@@ -23,8 +23,8 @@ public class Fire : MonoBehaviour
 	public int range = 100;
 	
 	/// <summary>
-	/// Static, so it is not reset by a scene reload; a second run keeps counting past 10 and the ==
-	/// check below is never met again.
+	/// Static, so it is not reset by a scene reload; Start resets it when a drill begins, so the ==
+	/// check below is met again.
 	/// </summary>
 	public static int points;
 	
@@ -54,6 +54,9 @@ public void Start ()
 	
 	warrior.rigidbody.transform.position = holdBullet.transform.position;
 	
+	// A new drill counts its throws and hoops afresh.
+	points = 0;
+	ThroughHoop.score = 0;
 }
 
 

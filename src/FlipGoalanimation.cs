@@ -8,8 +8,7 @@ public class FlipGoalanimation : MonoBehaviour
 	public bool canMove = true;
 	
 	/// <summary>
-	/// Play starts and Stop runs in the same frame and canMove ends true, so this repeats every
-	/// frame.
+	/// Plays the flip, stops it after FlipGoal's 3-second wait, then plays it again.
 	/// </summary>
 	public void Update ()
 	{
@@ -22,11 +21,6 @@ public class FlipGoalanimation : MonoBehaviour
 		canMove =false;
 		
 	}
-		if (canMove == false)
-		{
-			animation.Stop();
-		canMove = true;
-		}
 	}
 	
 	
@@ -36,6 +30,8 @@ public IEnumerator FlipGoal()
 		animation.Play();
 
 yield return new WaitForSeconds(3);
+		animation.Stop();
+		canMove = true;
 }
 
 }

@@ -30,7 +30,7 @@ public class ThroughHoop : MonoBehaviour
 			audio.PlayOneShot(yellScore);
 			particle.emit = true;
 			count++;
-			// score is static and shared by every hoop of this type in the scene, and nothing here
+			// score is static and shared by every hoop of this type in the scene; Fire.Start
 			// resets it.
 			score++;
 			yield return new WaitForSeconds(2);

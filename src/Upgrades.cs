@@ -351,6 +351,7 @@ public class Upgrades : MonoBehaviour
 			PaddingLevel3 = false;
 			PaddingLevel3 = false;
 			numberOfHits = 3;
+			numberOfHits2 = numberOfHits3 = 0;
 			Wallet.wallet-=5000;
 		}
 		
@@ -365,6 +366,7 @@ public class Upgrades : MonoBehaviour
 			PaddingLevel3 = false;
 			PaddingLevel3 = false;
 			numberOfHits2 = 9;
+			numberOfHits = numberOfHits3 = 0;
 			Wallet.wallet-=10000;
 		}
 		
@@ -379,6 +381,7 @@ public class Upgrades : MonoBehaviour
 			PaddingLevel1 = false;
 			PaddingLevel1 = false;
 			numberOfHits3 = 16;
+			numberOfHits = numberOfHits2 = 0;
 			Wallet.wallet-=20000;
 		}
 	}

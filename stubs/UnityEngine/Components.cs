@@ -81,13 +81,13 @@ namespace UnityEngine
 
 		public bool Play() { foreach (string name in states.Keys) return Play(name); return false; }
 
-		// Starts the clip and stops the others of its layer.
+		// Starts the clip (a clip already playing goes on) and stops the others of its layer.
 		public bool Play(string name)
 		{
 			AnimationState s = this[name];
 			foreach (AnimationState other in states.Values)
 				if (other != s && other.layer == s.layer) other.playing = false;
-			s.time = 0;
+			if (!s.playing) s.time = 0;
 			s.playing = true;
 			return true;
 		}

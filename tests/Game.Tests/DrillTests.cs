@@ -17,9 +17,39 @@ public class DrillTests : Scene
 		return ball;
 	}
 
+	// One throw: the button held and let go, the ball through the hoop, the next ball made.
+	static void Throw(Fire fire, ThroughHoop hoop)
+	{
+		Rigidbody ball = fire.holdBullet;
+		Input.Hold("Fire1");
+		Engine.Step();
+		Input.Release("Fire1");
+		Engine.Step();
+		hoop.SendMessage("OnTriggerEnter", ball.collider);
+		Engine.Step(62);
+	}
+
 	[Fact]
 	public void AccuracyDrillThrowsScoresAndQualifies()
 	{
+		Fire fire = null;
+		ThroughHoop hoop = null;
+		GaugeCollide zone = null;
+		StopGauge gauge = null;
+		HandAnimation hand = null;
+		Engine.Scenes["Level1"] = () =>
+		{
+			fire = Add<Fire>("Thrower");
+			fire.bullet = Football();
+			fire.warrior.AddComponent<Rigidbody>().isKinematic = true;
+			fire.xVel = -1;
+			gauge = Add<StopGauge>("Gauge");
+			hand = Add<HandAnimation>("Hand");
+			hand.animation["Throw"].length = 2;
+			hand.animation["Throw"].wrapMode = WrapMode.Once;
+			zone = Add<GaugeCollide>("Zone");
+			hoop = Add<ThroughHoop>("Hoop");
+		};
 		Add<AccuracyDiscription>("Menu");
 		Engine.Step();
 		Press("EASY", 1);
@@ -27,51 +57,38 @@ public class DrillTests : Scene
 		Assert.Equal(4, BackBoardAnim.speed);
 		Assert.True(AccuracyDiscription.easyMetal);
 
-		Fire.points = 9;
-		ThroughHoop.score = 9;
-		Fire.speed = 10;
-		Fire fire = Add<Fire>("Thrower");
-		fire.bullet = Football();
-		fire.warrior.AddComponent<Rigidbody>().isKinematic = true;
-		fire.xVel = -1;
-		StopGauge gauge = Add<StopGauge>("Gauge");
-		HandAnimation hand = Add<HandAnimation>("Hand");
-		hand.animation["Throw"].length = 1;
-		hand.animation["Throw"].wrapMode = WrapMode.Once;
-		GaugeCollide zone = Add<GaugeCollide>("Zone");
-		GameObject needle = Obj("Needle");
-		needle.tag = "meter1";
-		ThroughHoop hoop = Add<ThroughHoop>("Hoop");
 		Engine.Step();
 		Rigidbody ball = fire.holdBullet;
 		Assert.Equal("Football(Clone)", ball.name);
-
-		Input.Hold("Fire1");
-		Engine.Step();
+		GameObject needle = Obj("Needle");
+		needle.tag = "meter1";
 		zone.SendMessage("OnTriggerEnter", needle.collider);
-		Input.Release("Fire1");
-		Engine.Step();
+		Throw(fire, hoop);
 		Assert.Equal(30, Fire.speed);
 		Assert.Equal(30, ball.velocity.x);
 		Assert.True(ball.useGravity);
 		Assert.True(hand.animation.IsPlaying("Throw"));
 		Assert.True(gauge.animation.IsPlaying("Take 001"));
-
-		hoop.SendMessage("OnTriggerEnter", ball.collider);
-		Assert.Equal(10, ThroughHoop.score);
 		Assert.True(hoop.particle.emit);
-		Engine.Step(62);
 		Assert.NotSame(ball, fire.holdBullet);
-		Assert.Equal(10, Fire.points);
+		Assert.Equal(new[] { 1, 1 }, new[] { ThroughHoop.score, Fire.points });
+		for (int i = 1; i < 10; i++) Throw(fire, hoop);
 		Engine.Step(60);
 		Assert.Equal("FinalScore", Application.loadedLevelName);
 
-		FinalScore.easyGold = false;
 		Add<FinalScore>("Results");
 		Engine.Step();
 		Assert.Contains("Score: 10/10", GUI.Drawn);
 		Assert.Contains("YOU QUALIFIED!!! ", GUI.Drawn);
 		Assert.True(FinalScore.easyGold);
+
+		// A second drill counts afresh and ends at its tenth throw.
+		Load("Level1");
+		Engine.Step();
+		for (int i = 0; i < 10; i++) Throw(fire, hoop);
+		Engine.Step(60);
+		Assert.Equal("FinalScore", Application.loadedLevelName);
+		Assert.Equal(10, ThroughHoop.score);
 	}
 
 	[Fact]
@@ -115,6 +132,14 @@ public class DrillTests : Scene
 		Input.Hold("Fire1");
 		Engine.Step();
 		Assert.Equal(100, Fire.speed);
+
+		FlipGoalanimation goal = Add<FlipGoalanimation>("Goal");
+		goal.animation["Flip"].wrapMode = WrapMode.Loop;
+		int frames = 0;
+		for (Engine.Step(); goal.animation.IsPlaying("Flip") && frames < 400; frames++) Engine.Step();
+		Assert.InRange(frames, 178, 181);
+		Engine.Step();
+		Assert.True(goal.animation.IsPlaying("Flip"));
 
 		Add<leveltestscript>("LevelTest");
 		Engine.Step();
@@ -287,7 +312,7 @@ public class DrillTests : Scene
 		Engine.Step();
 		Assert.False(hints);
 		Add<EscapeLevel>("Escape");
-		Input.Hold("return");
+		Input.Hold("escape");
 		Engine.Step(2);
 		Assert.Equal("DirectionsScreen", Application.loadedLevelName);
 	}

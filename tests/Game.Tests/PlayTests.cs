@@ -8,15 +8,6 @@ public class PlayTests : Scene
 	public PlayTests()
 	{
 		Challenge(run: true);
-		foreach (System.Type menu in new[] { typeof(ChooseChallenge), typeof(ChooseChallenge2), typeof(ChooseChallenge3) })
-			foreach (FieldInfo f in menu.GetFields(BindingFlags.Static | BindingFlags.Public))
-				if (f.Name.StartsWith("canRestartWave")) f.SetValue(null, false);
-		TouchDown1.isTouchDown = TouchDown3.istouchdown = false;
-		cm.sacked = TackleTruckPlayer.sacked = TacklePlayerBehind.sacked = TacklePlayerII.sacked = false;
-		AnimationTest.isReady = false;
-		Upgrades.PaddingLevel1 = Upgrades.PaddingLevel2 = Upgrades.PaddingLevel3 = false;
-		Upgrades.numberOfHits = Upgrades.numberOfHits2 = Upgrades.numberOfHits3 = 0;
-		NewMainMenu.isNewGame = false;
 	}
 
 	static void Challenge(bool run = false, bool obstacles = false, bool stop = false)
@@ -82,6 +73,7 @@ public class PlayTests : Scene
 		SwitchCamera view = Add<SwitchCamera>(carrier);
 		view.xVel = 1;
 		view.playerObject.animation["JUKELeft"].length = 1;
+		view.playerObject.animation["SPINR"].length = 0.5f;
 		Engine.Step();
 		Press("SWITCH VIEW");
 		Assert.True(view.upTopCamera.enabled);
@@ -98,11 +90,14 @@ public class PlayTests : Scene
 
 		Input.Hold("x");
 		Engine.Step();
-		Assert.True(carrier.transform.position.x > 0);
 		Input.Release("x");
+		Engine.Step(40);
+		Assert.False(view.playerObject.animation.IsPlaying("SPINR"));
+		float spun = carrier.transform.position.x;
+		Assert.InRange(spun, 5.5f, 6.5f);
 		Input.Hold("v");
 		Engine.Step(10);
-		Assert.True(carrier.transform.position.x < 0);
+		Assert.True(carrier.transform.position.x < spun);
 		Assert.True(view.playerObject.animation.IsPlaying("JUKELeft"));
 	}
 
@@ -186,21 +181,34 @@ public class PlayTests : Scene
 	[Fact]
 	public void PaddingAbsorbsHitsUntilTheSack()
 	{
-		Upgrades.PaddingLevel2 = true;
-		Upgrades.numberOfHits2 = 2;
+		// Padding level 1 bought, then level 2.
+		Obj("ButtonSound");
+		Upgrades shop = Add<Upgrades>("Shop");
+		shop.paddingL1.pixelInset = new Rect(0, 0, 50, 50);
+		shop.paddingL2.pixelInset = new Rect(100, 0, 50, 50);
+		Wallet.wallet = 15000;
+		foreach (float x in new[] { 10f, 110f })
+		{
+			Input.mousePosition = new Vector3(x, 10, 0);
+			Input.Hold("mouse 0");
+			Engine.Step();
+			Input.Release("mouse 0");
+			Engine.Step();
+		}
+		Assert.Equal(0, Wallet.wallet);
+
 		Obj("BirdViewCamera");
 		Obj("WhistleBlow");
 		Obj("SnarlSound");
 		GameObject carrier = Carrier();
 		cm tackler = Add<cm>("Tackler");
 		Engine.Step();
-		tackler.SendMessage("OnTriggerEnter", carrier.collider);
-		Engine.Step();
-		Assert.False(cm.sacked);
-		Assert.Equal(1, Upgrades.numberOfHits2);
-
-		tackler.SendMessage("OnTriggerEnter", carrier.collider);
-		Engine.Step();
+		for (int hit = 1; hit <= 9; hit++)
+		{
+			Assert.False(cm.sacked);
+			tackler.SendMessage("OnTriggerEnter", carrier.collider);
+			Engine.Step();
+		}
 		Assert.True(cm.sacked);
 		Assert.False(tackler.turnOffControls.enabled);
 		Assert.False(tackler.touchdownCollider.isTrigger);
@@ -321,10 +329,13 @@ public class PlayTests : Scene
 		Assert.Equal("Wave1", Application.loadedLevelName);
 
 		ChooseChallenge2.canRestartWave1 = true;
-		TouchDown1.isTouchDown = false;
-		JumpPlatformCollision.tripped = true;
 		Obj("ButtonSound");
 		Add<FinalScoreXII>("Results");
+		Engine.Step();
+		Assert.Contains("YOU  QUALIFIED!!! ", GUI.Drawn);
+		Assert.DoesNotContain("YOU DID NOT QUALIFY!!! ", GUI.Drawn);
+		TouchDown1.isTouchDown = false;
+		JumpPlatformCollision.tripped = true;
 		Engine.Step();
 		Assert.Contains("YOU DID NOT QUALIFY!!! ", GUI.Drawn);
 		Assert.DoesNotContain("YOU QUALIFIED!!! ", GUI.Drawn);
