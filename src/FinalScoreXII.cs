@@ -145,7 +145,7 @@ public class FinalScoreXII : MonoBehaviour
 		 
 		
 		 	
-		 	 // A round time of 1 or less (the time ran out) fails regardless of the touchdown flag, because this branch is
+		 	 // A round time of 1 or less fails regardless of the touchdown flag, because this branch is
 		 	 // tested first.
 		 	 if (newTimer.roundTime <= 1)
 		 	 {
