@@ -110,7 +110,6 @@ public class DrillTests : Scene
 		Engine.Step();
 		Assert.InRange(fire.holdBullet.velocity.y, 24.8f, 25);
 
-		ThroughHoopII.score = ThoughHoopIII.score = ThoughHoopIV.score = ThoughHoopV.score = 0;
 		GameObject thrown = Obj("Football(Clone)");
 		Add<ThroughHoopII>("Hoop2").SendMessage("OnTriggerEnter", thrown.collider);
 		Add<ThoughHoopIII>("Hoop3").SendMessage("OnTriggerEnter", thrown.collider);
@@ -202,7 +201,6 @@ public class DrillTests : Scene
 	[Fact]
 	public void MenuMusicLastsUntilAWaveLoads()
 	{
-		Options.turnOffon = true;
 		GameObject music = Obj("Music");
 		audioObject menuMusic = Add<audioObject>(music);
 		menuMusic.qw = music;

@@ -147,9 +147,6 @@ public class MenuTests : Scene
 	[Fact]
 	public void BuyingAWaveTakesTheMoneyAndSavesThePurchase()
 	{
-		NewMainMenu.isNewGame = false;
-		ChooseChallenge.buyLevel4RB = false;
-		ChooseChallenge.showButton = 1;
 		Wallet.wallet = 4000;
 		ChooseChallenge menu = Menu<ChooseChallenge>();
 		Press("$5000");
@@ -171,8 +168,6 @@ public class MenuTests : Scene
 	public void BuyingPaddingSetsItsHitCount()
 	{
 		Obj("ButtonSound");
-		Upgrades.isUsedPaddingL2 = false;
-		Upgrades.PaddingLevel2 = false;
 		Wallet.wallet = 9000;
 		Upgrades shop = Add<Upgrades>("Shop");
 		shop.paddingL2.pixelInset = new Rect(100, 100, 50, 50);

@@ -277,7 +277,6 @@ public class PlayTests : Scene
 		first.cameraShake = second.cameraShake = third.cameraShake = follow;
 		first.flag.active = false;
 		TouchDown7 endZone = Add<TouchDown7>("EndZone");
-		Wallet.wallet = 0;
 		Engine.Step();
 		first.SendMessage("OnTriggerEnter", carrier.collider);
 		Engine.Step(3);
@@ -318,7 +317,6 @@ public class PlayTests : Scene
 		ChooseChallenge.canRestartWave1 = true;
 		TouchDown1.isTouchDown = true;
 		newTimer.roundTime = 30;
-		FinalScoreVIII.Level1Complete = FinalScoreVIII.get1Trophie = 0;
 		Obj("ButtonSound");
 		Add<FinalScoreVIII>("Results");
 		Engine.Step(2);
@@ -360,7 +358,6 @@ public class PlayTests : Scene
 		Engine.SceneNames.Add("TitleScreen");
 		foreach (FieldInfo f in typeof(FinalScoreVIII).GetFields(BindingFlags.Static | BindingFlags.Public))
 			if (f.Name.EndsWith("Complete")) f.SetValue(null, 1);
-		TrophyAward.runTheBallTrophy = TrophyAward.obsticleTrophy = TrophyAward.truckTrophy = false;
 		Add<TrophyAward>("Trophies");
 		Engine.Step();
 		Assert.True(TrophyAward.runTheBallTrophy);

@@ -65,7 +65,6 @@ public abstract class Scene : IDisposable
 	{
 		foreach (Type type in typeof(NewMainMenu).Assembly.GetTypes())
 		{
-			if (type.ContainsGenericParameters) continue;
 			foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 				if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
 			if (type.TypeInitializer != null) type.TypeInitializer.Invoke(null, null);
