@@ -834,7 +834,7 @@ ShowLoading();
 				helmet.renderer.material.mainTexture = blackHelmet;
 				shareTexture = blacksomeTexture5;	
 				shareHelmetTexture = blackHelmet;
-				colorWhiteSkin = true;	
+				colorBlackSkin = true;	
 			}
 			else if (altJersey)
 			{
@@ -1008,8 +1008,7 @@ ShowLoading();
 		
 		}
 		
-		// In every style1 and style2 block, shareMaterial is assigned colorGreen whatever the
-		// selected colour is.
+		// In every style1 and style2 block, shareMaterial is the selected colour's.
 		if(RegularJersey && orangeIsSet)
 		{
 				
@@ -1017,7 +1016,7 @@ ShowLoading();
 		helmet.renderer.material.mainTexture = orangeHelmet;
 		shareTexture = someTexture2;
 		shareHelmetTexture = orangeHelmet;
-		shareMaterial = colorGreen;
+		shareMaterial = colorOrange;
 		
 		jerseyName.renderer.material.color = Color.white;
 		jerseyNumberback.renderer.material.color = Color.white;
@@ -1034,7 +1033,7 @@ ShowLoading();
 		helmet.renderer.material.mainTexture = purpleHelmet;
 		shareTexture = someTexture3;
 		shareHelmetTexture = purpleHelmet;
-		shareMaterial = colorGreen;
+		shareMaterial = colorPurple;
 		
 		jerseyName.renderer.material.color = Color.white;
 		jerseyNumberback.renderer.material.color = Color.white;
@@ -1050,7 +1049,7 @@ ShowLoading();
 		helmet.renderer.material.mainTexture = goldHelmet;		
 		shareTexture = someTexture4;
 		shareHelmetTexture = goldHelmet;
-		shareMaterial = colorGreen;
+		shareMaterial = colorYellow;
 		
 		jerseyName.renderer.material.color = Color.white;
 		jerseyNumberback.renderer.material.color = Color.white;
@@ -1067,7 +1066,7 @@ ShowLoading();
 		helmet.renderer.material.mainTexture = blackHelmet;
 		shareTexture = someTexture5;
 		shareHelmetTexture = blackHelmet;
-		shareMaterial = colorGreen;
+		shareMaterial = colorBlack;
 		
 		jerseyName.renderer.material.color = Color.white;
 		jerseyNumberback.renderer.material.color = Color.white;
@@ -1084,7 +1083,7 @@ ShowLoading();
 		helmet.renderer.material.mainTexture = tealHelmet;
 		shareTexture = someTexture6;
 		shareHelmetTexture = tealHelmet;
-		shareMaterial = colorGreen;
+		shareMaterial = colorTeal;
 		
 		jerseyName.renderer.material.color = Color.white;
 		jerseyNumberback.renderer.material.color = Color.white;
@@ -1101,7 +1100,7 @@ ShowLoading();
 		helmet.renderer.material.mainTexture = blueHelmet;
 		shareTexture = someTexture7;
 		shareHelmetTexture = blueHelmet;
-		shareMaterial = colorGreen;
+		shareMaterial = colorBlue;
 		
 		jerseyName.renderer.material.color = Color.white;
 		jerseyNumberback.renderer.material.color = Color.white;
@@ -1118,7 +1117,7 @@ ShowLoading();
 		helmet.renderer.material.mainTexture = GreyHelmet;
 		shareTexture = someTexture8;
 		shareHelmetTexture = GreyHelmet;
-		shareMaterial = colorGreen;
+		shareMaterial = colorGrey;
 		
 		jerseyName.renderer.material.color = Color.white;
 		jerseyNumberback.renderer.material.color = Color.white;
@@ -1135,7 +1134,7 @@ ShowLoading();
 		helmet.renderer.material.mainTexture = redHelmet;
 		shareTexture = someTexture9;
 		shareHelmetTexture = redHelmet;
-		shareMaterial = colorGreen;
+		shareMaterial = colorRed;
 		
 		jerseyName.renderer.material.color = Color.white;
 		jerseyNumberback.renderer.material.color = Color.white;
@@ -1184,7 +1183,7 @@ ShowLoading();
 		helmet.renderer.material.mainTexture = orangeHelmet;
 		shareTexture = altOrangesomeTexture2;
 		shareHelmetTexture = orangeHelmet;
-		shareMaterial = colorGreen;
+		shareMaterial = colorOrange;
 		
 		jerseyName.renderer.material.color = Color.black;
 		jerseyNumberback.renderer.material.color = Color.black;
@@ -1201,7 +1200,7 @@ ShowLoading();
 		helmet.renderer.material.mainTexture = purpleHelmet;
 		shareTexture = altPurplesomeTexture3;
 		shareHelmetTexture = purpleHelmet;
-		shareMaterial = colorGreen;
+		shareMaterial = colorPurple;
 		
 		jerseyName.renderer.material.color = Color.black;
 		jerseyNumberback.renderer.material.color = Color.black;
@@ -1217,7 +1216,7 @@ ShowLoading();
 		helmet.renderer.material.mainTexture = goldHelmet;		
 		shareTexture = altGoldsomeTexture4;
 		shareHelmetTexture = goldHelmet;
-		shareMaterial = colorGreen;
+		shareMaterial = colorYellow;
 		
 		jerseyName.renderer.material.color = Color.black;
 		jerseyNumberback.renderer.material.color = Color.black;
@@ -1235,7 +1234,7 @@ ShowLoading();
 		helmet.renderer.material.mainTexture = blackHelmet;
 		shareTexture = altBlacksomeTexture5;
 		shareHelmetTexture = blackHelmet;
-		shareMaterial = colorGreen;
+		shareMaterial = colorBlack;
 		
 		jerseyName.renderer.material.color = Color.yellow;
 		jerseyNumberback.renderer.material.color = Color.yellow;
@@ -1252,7 +1251,7 @@ ShowLoading();
 		helmet.renderer.material.mainTexture = tealHelmet;
 		shareTexture = altTealsomeTexture6;
 		shareHelmetTexture = tealHelmet;
-		shareMaterial = colorGreen;
+		shareMaterial = colorTeal;
 		
 		jerseyName.renderer.material.color = Color.black;
 		jerseyNumberback.renderer.material.color = Color.black;
@@ -1269,7 +1268,7 @@ ShowLoading();
 		helmet.renderer.material.mainTexture = blueHelmet;
 		shareTexture = altBluesomeTexture7;
 		shareHelmetTexture = blueHelmet;
-		shareMaterial = colorGreen;
+		shareMaterial = colorBlue;
 		
 		jerseyName.renderer.material.color = Color.black;
 		jerseyNumberback.renderer.material.color = Color.black;
@@ -1286,7 +1285,7 @@ ShowLoading();
 		helmet.renderer.material.mainTexture = GreyHelmet;
 		shareTexture = altGreysomeTexture8;
 		shareHelmetTexture = GreyHelmet;
-		shareMaterial = colorGreen;
+		shareMaterial = colorGrey;
 		
 		jerseyName.renderer.material.color = Color.black;
 		jerseyNumberback.renderer.material.color = Color.black;
@@ -1303,7 +1302,7 @@ ShowLoading();
 		helmet.renderer.material.mainTexture = redHelmet;
 		shareTexture = altRedsomeTexture9;
 		shareHelmetTexture = redHelmet;
-		shareMaterial = colorGreen;
+		shareMaterial = colorRed;
 		
 		jerseyName.renderer.material.color = Color.black;
 		jerseyNumberback.renderer.material.color = Color.black;

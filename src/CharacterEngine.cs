@@ -96,11 +96,11 @@ public void  Update (){
 		}
 	
 		public void OnControllerColliderHit(ControllerColliderHit Hit) {
-				//When this collider hits an object named manniquin ADD 1 to the multiplier and when you touch a manniquin, animate it dissapearing
+				//When this collider hits an object named manniquin TAKE 1 off the multiplier and when you touch a manniquin, animate it dissapearing
 				if(Hit.gameObject.name == "manniquinn(Clone)")
 				{
 					theManniquin.animation.Play();
-				pointShaven++;
+				pointShaven--;
 				
 				 }
 				    //When the multiplyer hits 0 you get disquafiled because all the manniquins were shaven off your body

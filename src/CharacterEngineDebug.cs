@@ -59,6 +59,8 @@ public class CharacterEngineDebug : MonoBehaviour
       {
         motor.inputJump = CFInput.GetKey(KeyCode.Space);
       }
+      else
+        motor.inputJump = false;
 
       // Any touch replaces the key result with whether the first touch lies on the hurdle button.
       if(Input.touchCount > 0)
@@ -96,7 +98,7 @@ public class CharacterEngineDebug : MonoBehaviour
     if (Hit.gameObject.name == "manniquinn(Clone)")
     {
       theManniquin.animation.Play();
-      CharacterEngineDebug.pointShaven++;
+      CharacterEngineDebug.pointShaven--;
     }
     if (CharacterEngineDebug.pointShaven == 0)
     {

@@ -88,7 +88,7 @@ public class CharacterEngineDebug2 : MonoBehaviour
     if (Hit.gameObject.name == "manniquinn(Clone)")
     {
       theManniquin.animation.Play();
-      CharacterEngineDebug2.pointShaven++;
+      CharacterEngineDebug2.pointShaven--;
     }
     if (CharacterEngineDebug2.pointShaven == 0)
     {

@@ -43,34 +43,34 @@ public class DPAD : MonoBehaviour
 		{	
 			Touch touch = Input.GetTouch(0);
 			
-			if(upButton.HitTest(touch.position))
+			if(upButton.HitTest(touch.position) || downButton.HitTest(touch.position))
 			{ 
-				// The direction is flattened and normalised, so only zVel's sign matters. A zVel
-				// of 0 gives a zero vector, and the character only falls.
-				Vector3 direction = thisTransform.TransformDirection(new Vector3 (0, 0, zVel));
+				// The down button runs backwards. The direction is flattened and normalised, so only
+				// zVel's sign matters. A zVel of 0 gives a zero vector, and the character only falls.
+				Vector3 direction = thisTransform.TransformDirection(new Vector3 (0, 0, upButton.HitTest(touch.position) ? zVel : -zVel));
 				
 				direction.y = 0;
             	direction.Normalize();
 				
 				if(direction.x > 0)
 					player.animation.Play("RunPlayer");
-				else
+				else if(direction == Vector3.zero)
 					player.animation.CrossFade("idle");
 				
 				if(direction.z > 0)
 					player.animation.Play("RunPlayer");
-				else
+				else if(direction == Vector3.zero)
 					player.animation.CrossFade("idle");
 				
 				
 				if(-direction.x > 0)
 					player.animation.Play("RunPlayer");
-				else
+				else if(direction == Vector3.zero)
 					player.animation.CrossFade("idle");
 				
 				if(-direction.z > 0)
 					player.animation.Play("RunPlayer");
-				else
+				else if(direction == Vector3.zero)
 					player.animation.CrossFade("idle");
 				
 					// Example at 50 fps: forwardSpeed 4 moves 0.08 units per frame, while gravity

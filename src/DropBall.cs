@@ -17,7 +17,9 @@ public class DropBall : MonoBehaviour {
 	{
 		if(TouchDown1.isTouchDown){
 	    	
-			// The drop waits one second after TouchDown1.isTouchDown becomes true.
+			// The drop waits one second after TouchDown1.isTouchDown becomes true. Update stops
+			// here, so the ball is dropped once.
+			enabled = false;
 			yield return new WaitForSeconds(1);
 			
 			// Unparenting lets the ball fall on its own instead of following its holder.

@@ -59,9 +59,8 @@ public class EnemyAI : MonoBehaviour
 		
 		danceNow = false;
 		relaxPlayer=false;
-		// attackSpeed is static, so it is reset here to stop a value from a previous scene
-		// carrying over; hard mode raises it to 700.
-		attackSpeed=650;
+		// attackSpeed is static and keeps the difficulty chosen on the description screen (650
+		// unless one was chosen); hard mode raises it to 700.
 		// Overrides whatever rotateSpeed the inspector holds.
 		rotateSpeed=10000;
 		if(Options.isButtonHardPressed)
@@ -248,7 +247,7 @@ public class EnemyAI : MonoBehaviour
 			
 			if (offset.magnitude < attackDistance)
 			{
-				characterController.SimpleMove( target.position);
+				characterController.SimpleMove( target.position - transform.position);
 			}
 		}
 		

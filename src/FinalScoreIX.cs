@@ -122,45 +122,45 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		// Looked up by name. If no object is called ButtonSound, this is null and the button
 		// handlers below will fail when they play the sound.
 		buttonSound = UnityEngine.GameObject.Find("ButtonSound");
-		// The reward needs a sack and no touchdown. The round timer is not checked here, unlike
-		// the qualify label in OnGUI.
-		if (ChooseChallenge3.canRestartWave1 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown)
+		// The reward needs a sack, no touchdown and time left on the round timer, as the qualify
+		// label in OnGUI does.
+		if (ChooseChallenge3.canRestartWave1 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown && newTimer.roundTime > 1)
 		{
 			Wallet.wallet += 1000;
 		}
-		if (ChooseChallenge3.canRestartWave2 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown)
+		if (ChooseChallenge3.canRestartWave2 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown && newTimer.roundTime > 1)
 		{
 			Wallet.wallet += 1500;
 		}
-		if (ChooseChallenge3.canRestartWave3 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown)
+		if (ChooseChallenge3.canRestartWave3 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown && newTimer.roundTime > 1)
 		{
 			Wallet.wallet += 2000;
 		}
-		if (ChooseChallenge3.canRestartWave4 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown)
+		if (ChooseChallenge3.canRestartWave4 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown && newTimer.roundTime > 1)
 		{
 			Wallet.wallet += 2500;
 		}
-		if (ChooseChallenge3.canRestartWave5 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown)
+		if (ChooseChallenge3.canRestartWave5 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown && newTimer.roundTime > 1)
 		{
 			Wallet.wallet += 3000;
 		}
-		if (ChooseChallenge3.canRestartWave6 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown)
+		if (ChooseChallenge3.canRestartWave6 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown && newTimer.roundTime > 1)
 		{
 			Wallet.wallet += 3500;
 		}
-		if (ChooseChallenge3.canRestartWave7 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown)
+		if (ChooseChallenge3.canRestartWave7 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown && newTimer.roundTime > 1)
 		{
 			Wallet.wallet += 4000;
 		}
-		if (ChooseChallenge3.canRestartWave8 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown)
+		if (ChooseChallenge3.canRestartWave8 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown && newTimer.roundTime > 1)
 		{
 			Wallet.wallet += 4500;
 		}
-		if (ChooseChallenge3.canRestartWave9 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown)
+		if (ChooseChallenge3.canRestartWave9 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown && newTimer.roundTime > 1)
 		{
 			Wallet.wallet += 5000;
 		}
-		if (ChooseChallenge3.canRestartWave10 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown)
+		if (ChooseChallenge3.canRestartWave10 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown && newTimer.roundTime > 1)
 		{
 			Wallet.wallet += 5500;
 		}
@@ -306,7 +306,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		
 		if(ChooseChallenge3.canRestartWave1){
 			
-			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown){
+			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level1Complete = 1;
 				get1Trophie = 1;
@@ -320,9 +320,9 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				}
 			}
 			// A sack plus a sack by any of the other tacklers also qualifies and grants the same
-			// flags and gold.
+			// flags and gold, again only without a touchdown and with time left.
 			if(TacklePlayerII.sacked){
-				if (cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+				if ((cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level1Complete = 1;
 					get1Trophie = 1;
@@ -338,8 +338,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
-			// A touchdown always draws the not-qualified label. Flags set earlier in this pass
-			// stay set.
+			// A touchdown always draws the not-qualified label; the blocks above set no flags then.
 			if(TouchDown3.istouchdown){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
@@ -365,7 +364,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		
 		if(ChooseChallenge3.canRestartWave2){
 		
-			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown){
+			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level2Complete = 1;
 				get2Trophie = 1;
@@ -377,7 +376,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				}
 			}
 			if(TacklePlayerII.sacked){
-				if (cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+				if ((cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level2Complete = 1;
 					get2Trophie = 1;
@@ -416,7 +415,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		
 		if(ChooseChallenge3.canRestartWave3){
 			
-			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown){
+			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level3Complete = 1;
 				get3Trophie = 1;
@@ -428,7 +427,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				}
 			}
 			if(TacklePlayerII.sacked){
-				if (cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+				if ((cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level3Complete = 1;
 					get3Trophie = 1;
@@ -467,7 +466,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		
 		if(ChooseChallenge3.canRestartWave4){
 			
-			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown){
+			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level4Complete = 1;
 				get4Trophie = 1;
@@ -480,7 +479,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 			}
 			
 			if(TacklePlayerII.sacked){
-				if (cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+				if ((cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level4Complete = 1;
 					get4Trophie = 1;
@@ -519,7 +518,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		
 		if(ChooseChallenge3.canRestartWave5){
 			
-			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown){
+			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level5Complete = 1;
 				get5Trophie = 1;
@@ -531,7 +530,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				}
 			}
 			if(TacklePlayerII.sacked){
-				if (cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+				if ((cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level5Complete = 1;
 					get5Trophie = 1;
@@ -570,7 +569,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		
 		if(ChooseChallenge3.canRestartWave6){
 			
-			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown){
+			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level6Complete = 1;
 				get6Trophie = 1;
@@ -582,7 +581,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				}
 			}
 			if(TacklePlayerII.sacked){
-				if (cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+				if ((cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level6Complete = 1;
 					get6Trophie = 1;
@@ -621,7 +620,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		
 		if(ChooseChallenge3.canRestartWave7){
 			
-			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown){
+			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level7Complete = 1;
 				get7Trophie = 1;
@@ -633,7 +632,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				}
 			}
 			if(TacklePlayerII.sacked){
-				if (cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+				if ((cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level7Complete = 1;
 					get7Trophie = 1;
@@ -672,7 +671,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		
 		if(ChooseChallenge3.canRestartWave8){
 			
-			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown){
+			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level8Complete = 1;
 				get8Trophie = 1;
@@ -684,7 +683,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				}
 			}
 			if(TacklePlayerII.sacked){
-				if (cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+				if ((cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level8Complete = 1;
 					get8Trophie = 1;
@@ -724,7 +723,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		
 		if(ChooseChallenge3.canRestartWave9){
 			
-			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown){
+			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level9Complete = 1;
 				get9Trophie = 1;
@@ -736,7 +735,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				}
 			}
 			if(TacklePlayerII.sacked){
-				if (cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+				if ((cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level9Complete = 1;
 					get9Trophie = 1;
@@ -776,7 +775,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		
 		if(ChooseChallenge3.canRestartWave10){
 			
-			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown){
+			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level10Complete = 1;
 				get10Trophie = 1;
@@ -788,7 +787,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				}
 			}
 			if(TacklePlayerII.sacked){
-				if (cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+				if ((cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level10Complete = 1;
 					get10Trophie = 1;

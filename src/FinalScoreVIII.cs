@@ -104,7 +104,7 @@ public class FinalScoreVIII : MonoBehaviour
 		{
 			GUI.Label( new Rect(250 ,150 , 500, 500),"YOU DID NOT QUALIFY!!! ");
 		}
-		else if (TouchDown1.isTouchDown == wasTouchDown && newTimer.roundTime <= 1)
+		else if (TouchDown1.isTouchDown == wasTouchDown && newTimer.roundTime > 1)
 		{
 			GUI.Label( new Rect(300 ,150 , 500, 500),"YOU QUALIFIED!!! ");
 			// Each wave flag independently marks its level and trophy as earned. Values are only

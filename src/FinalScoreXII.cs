@@ -113,6 +113,8 @@ public class FinalScoreXII : MonoBehaviour
 	{
 	// Used only as the constant true for comparing the static bool flags below.
 	bool isTouchDown =true;
+	// A wave fails on a trip, a mannequin hit, a sack or the time running out, touchdown or not.
+	bool failed = JumpPlatformCollision.tripped || ManniquinCollideLevel1.score == 1 || TackleTruckPlayer.sacked || TacklePlayerBehind.sacked || newTimer.roundTime <= 1;
 
 
 	
@@ -229,12 +231,12 @@ public class FinalScoreXII : MonoBehaviour
 		    
 		
 
-	// The per-wave checks below draw over the labels above at the same or nearby positions, so
-	// both a fail and a pass message can appear together in one frame.
+	// The per-wave checks below draw over the labels above at the same or nearby positions; a
+	// pass message is drawn only when no fail check holds.
 	GUI.skin = customSkinII;
 
 		// Wave 1 fails on a trip, a mannequin hit or either kind of sack, and qualifies on a
-		// touchdown.
+		// touchdown without any of them, before the time runs out.
 		if (ChooseChallenge2.canRestartWave1)
 	{
 		
@@ -257,7 +259,7 @@ public class FinalScoreXII : MonoBehaviour
 	      	  }
 	      	  
 				
-			     if (TouchDown1.isTouchDown == isTouchDown)
+			     if (TouchDown1.isTouchDown == isTouchDown && !failed)
 			     	  {
 			     	  	 Level1Complete =1;
 			     	  	 
@@ -281,8 +283,8 @@ public class FinalScoreXII : MonoBehaviour
 			     	  }
 
 		      
-		       // Draws the fail label a second time over the one above, even when the touchdown
-		       // branch has already qualified.
+		       // Draws the fail label a second time over the one above; the touchdown branch has
+		       // not qualified then.
 		       if (JumpPlatformCollision.tripped == isTouchDown || ManniquinCollideLevel1.score == 1)
 	      {
 	      	 GUI.Label (new Rect (250,150,500,500),"YOU DID NOT QUALIFY!!! ");
@@ -316,7 +318,7 @@ public class FinalScoreXII : MonoBehaviour
 	      	  }
 	      	  
 				
-			     if (TouchDown1.isTouchDown == isTouchDown)
+			     if (TouchDown1.isTouchDown == isTouchDown && !failed)
 			     	  {
 			     	  	 Level2Complete =1;
 			     	  	 
@@ -349,7 +351,7 @@ public class FinalScoreXII : MonoBehaviour
 	
 	
 	// Wave 3 has no separate mannequin check; here the final trip or mannequin fail is an else of
-	// the touchdown branch, so it draws only without a touchdown.
+	// the touchdown branch, so it draws only when that branch did not qualify.
 	if (ChooseChallenge2.canRestartWave3)
 	{
 		
@@ -367,7 +369,7 @@ public class FinalScoreXII : MonoBehaviour
 	      	  }
 	      	  
 				
-			     if (TouchDown1.isTouchDown == isTouchDown)
+			     if (TouchDown1.isTouchDown == isTouchDown && !failed)
 			     	  {
 			     	  	 Level3Complete =1;
 			     	  	 
@@ -427,7 +429,7 @@ public class FinalScoreXII : MonoBehaviour
 	      }
 	      
 				
-			     if (TouchDown1.isTouchDown == isTouchDown)
+			     if (TouchDown1.isTouchDown == isTouchDown && !failed)
 			     	  {
 			     	  	 Level4Complete =1;
 			     	  	 
@@ -487,7 +489,7 @@ public class FinalScoreXII : MonoBehaviour
 	      	  }
 	      	  
 				
-			     if (TouchDown1.isTouchDown == isTouchDown)
+			     if (TouchDown1.isTouchDown == isTouchDown && !failed)
 			     	  {
 			     	  	 Level5Complete =1;
 			     	  	 

@@ -20,8 +20,8 @@ public class FireSecondLevel : MonoBehaviour
 	public int range = 100;
 	
 	/// <summary>
-	/// Static and separate from Fire.points; it also survives scene reloads, so the == 5 check
-	/// fires only in the first run.
+	/// Static and separate from Fire.points; it survives scene reloads, so Start resets it when a
+	/// level begins.
 	/// </summary>
 	public static int points;
 	
@@ -49,6 +49,7 @@ public void Start ()
 	
 	warrior.rigidbody.transform.position = holdBullet.transform.position;
 	
+	points = 0;
 }
 
 

@@ -69,10 +69,10 @@ public class NewControls : MonoBehaviour {
 			
 			if(zone_SPINRIGHT.UniPressed())	{
 				// valid for a single touch at this zone
-				float touch_duration = zone_SPINRIGHT.GetMultiTouchDuration();
-				Vector2 fingerPos = zone_SPINRIGHT.GetMultiPos();
-				Vector2 raw_drag_delta = zone_SPINRIGHT.GetMultiDragDelta();
-				Vector2 corrected_drag_delta = zone_SPINRIGHT.GetMultiDragDelta(true);
+				float touch_duration = zone_SPINRIGHT.GetUniTouchDuration();
+				Vector2 fingerPos = zone_SPINRIGHT.GetUniPos();
+				Vector2 raw_drag_delta = zone_SPINRIGHT.GetUniDragDelta();
+				Vector2 corrected_drag_delta = zone_SPINRIGHT.GetUniDragDelta(true);
 			}
 			
 			// Released getters are read only inside their matching JustMultiReleased or
@@ -113,10 +113,10 @@ public class NewControls : MonoBehaviour {
 			
 			if(zone_SPINLEFT.UniPressed())	{
 				// valid for a single touch at this zone
-				float touch_duration = zone_SPINLEFT.GetMultiTouchDuration();
-				Vector2 fingerPos = zone_SPINLEFT.GetMultiPos();
-				Vector2 raw_drag_delta = zone_SPINLEFT.GetMultiDragDelta();
-				Vector2 corrected_drag_delta = zone_SPINLEFT.GetMultiDragDelta(true);
+				float touch_duration = zone_SPINLEFT.GetUniTouchDuration();
+				Vector2 fingerPos = zone_SPINLEFT.GetUniPos();
+				Vector2 raw_drag_delta = zone_SPINLEFT.GetUniDragDelta();
+				Vector2 corrected_drag_delta = zone_SPINLEFT.GetUniDragDelta(true);
 			}
 			
 			if(zone_SPINLEFT.JustMultiReleased())	{
@@ -152,10 +152,10 @@ public class NewControls : MonoBehaviour {
 			
 			if(zone_SIDESTEPRIGHT.UniPressed())	{
 				// valid for a single touch at this zone
-				float touch_duration = zone_SIDESTEPRIGHT.GetMultiTouchDuration();
-				Vector2 fingerPos = zone_SIDESTEPRIGHT.GetMultiPos();
-				Vector2 raw_drag_delta = zone_SIDESTEPRIGHT.GetMultiDragDelta();
-				Vector2 corrected_drag_delta = zone_SIDESTEPRIGHT.GetMultiDragDelta(true);
+				float touch_duration = zone_SIDESTEPRIGHT.GetUniTouchDuration();
+				Vector2 fingerPos = zone_SIDESTEPRIGHT.GetUniPos();
+				Vector2 raw_drag_delta = zone_SIDESTEPRIGHT.GetUniDragDelta();
+				Vector2 corrected_drag_delta = zone_SIDESTEPRIGHT.GetUniDragDelta(true);
 			}
 			
 			if(zone_SIDESTEPRIGHT.JustMultiReleased())	{
@@ -191,10 +191,10 @@ public class NewControls : MonoBehaviour {
 			
 			if(zone_SIDESTEPLEFT.UniPressed())	{
 				// valid for a single touch at this zone
-				float touch_duration = zone_SIDESTEPLEFT.GetMultiTouchDuration();
-				Vector2 fingerPos = zone_SIDESTEPLEFT.GetMultiPos();
-				Vector2 raw_drag_delta = zone_SIDESTEPLEFT.GetMultiDragDelta();
-				Vector2 corrected_drag_delta = zone_SIDESTEPLEFT.GetMultiDragDelta(true);
+				float touch_duration = zone_SIDESTEPLEFT.GetUniTouchDuration();
+				Vector2 fingerPos = zone_SIDESTEPLEFT.GetUniPos();
+				Vector2 raw_drag_delta = zone_SIDESTEPLEFT.GetUniDragDelta();
+				Vector2 corrected_drag_delta = zone_SIDESTEPLEFT.GetUniDragDelta(true);
 			}
 			
 			if(zone_SIDESTEPLEFT.JustMultiReleased())	{
@@ -230,10 +230,10 @@ public class NewControls : MonoBehaviour {
 			
 			if(zone_TURBO.UniPressed())	{
 				// valid for a single touch at this zone
-				float touch_duration = zone_TURBO.GetMultiTouchDuration();
-				Vector2 fingerPos = zone_TURBO.GetMultiPos();
-				Vector2 raw_drag_delta = zone_TURBO.GetMultiDragDelta();
-				Vector2 corrected_drag_delta = zone_TURBO.GetMultiDragDelta(true);
+				float touch_duration = zone_TURBO.GetUniTouchDuration();
+				Vector2 fingerPos = zone_TURBO.GetUniPos();
+				Vector2 raw_drag_delta = zone_TURBO.GetUniDragDelta();
+				Vector2 corrected_drag_delta = zone_TURBO.GetUniDragDelta(true);
 			}
 			
 			if(zone_TURBO.JustMultiReleased())	{
@@ -269,10 +269,10 @@ public class NewControls : MonoBehaviour {
 			
 			if(zone_HURDLE.UniPressed())	{
 				// valid for a single touch at this zone
-				float touch_duration = zone_HURDLE.GetMultiTouchDuration();
-				Vector2 fingerPos = zone_HURDLE.GetMultiPos();
-				Vector2 raw_drag_delta = zone_HURDLE.GetMultiDragDelta();
-				Vector2 corrected_drag_delta = zone_HURDLE.GetMultiDragDelta(true);
+				float touch_duration = zone_HURDLE.GetUniTouchDuration();
+				Vector2 fingerPos = zone_HURDLE.GetUniPos();
+				Vector2 raw_drag_delta = zone_HURDLE.GetUniDragDelta();
+				Vector2 corrected_drag_delta = zone_HURDLE.GetUniDragDelta(true);
 			}
 			
 			if(zone_HURDLE.JustMultiReleased())	{
@@ -308,10 +308,10 @@ public class NewControls : MonoBehaviour {
 			
 			if(zone_TRUCK.UniPressed())	{
 				// valid for a single touch at this zone
-				float touch_duration = zone_TRUCK.GetMultiTouchDuration();
-				Vector2 fingerPos = zone_TRUCK.GetMultiPos();
-				Vector2 raw_drag_delta = zone_TRUCK.GetMultiDragDelta();
-				Vector2 corrected_drag_delta = zone_TRUCK.GetMultiDragDelta(true);
+				float touch_duration = zone_TRUCK.GetUniTouchDuration();
+				Vector2 fingerPos = zone_TRUCK.GetUniPos();
+				Vector2 raw_drag_delta = zone_TRUCK.GetUniDragDelta();
+				Vector2 corrected_drag_delta = zone_TRUCK.GetUniDragDelta(true);
 			}
 			
 			if(zone_TRUCK.JustMultiReleased())	{

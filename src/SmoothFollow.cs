@@ -17,6 +17,7 @@ public class SmoothFollow : MonoBehaviour {
 	public float shakeSpeed = 55;
 	public int numberOfShakes = 3;
 	public Camera cam;
+	private bool isShaking;
 	
 	/// <summary>
 	/// Same follow as SimpleSmoothFollow, plus a LeftControl-triggered shake of cam.
@@ -61,10 +62,13 @@ public class SmoothFollow : MonoBehaviour {
 	}
 	/// <summary>
 	/// Sways cam's local x along a sine wave, one full cycle per shake. Each cycle shrinks the
-	/// amplitude by decreasePercentage.
+	/// amplitude by decreasePercentage. A shake asked for while one runs is skipped, so the rest
+	/// position is never taken from a swayed camera.
 	/// </summary>
 	public IEnumerator CameraShake()
 {
+	if (isShaking) yield break;
+	isShaking = true;
 	//starts a timer
 	var hitTime = Time.time;
 	//the starting position
@@ -93,5 +97,6 @@ yield return null;
 	Vector3 resetPosition = cam.transform.localPosition;
 	resetPosition.x=originalPosition;
 	cam.transform.localPosition = resetPosition;
+	isShaking = false;
 }
 }

@@ -199,12 +199,14 @@ public class SwitchCamera : MonoBehaviour
       switchToFaceMask.enabled = false;
      }
      
-     // A touchdown forces the regular camera on without disabling the overhead camera or resetting
-     // toggleCamera.
+     // A touchdown forces the regular camera on, the overhead camera off and the view flags back
+     // to the regular view.
      if(TouchDown1.isTouchDown)
      {
      
       regularCamera.enabled = true;
+      upTopCamera.enabled = false;
+      toggleCamera = true;
 	  firstPersonCamera.enabled = false;
 	  toggleFirstPersonCamera = false;
       switchToFaceMask.enabled = false;

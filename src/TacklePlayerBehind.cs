@@ -46,8 +46,7 @@ public class TacklePlayerBehind : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Starts another coroutine every frame while sacked; the scene loads when the earliest one
-		// finishes waiting.
+		// While sacked, WaitToFallDown starts; it turns this script off, so it starts once.
 		if (sacked == true)
 		{
 			StartCoroutine(WaitToFallDown());
@@ -108,6 +107,7 @@ public class TacklePlayerBehind : MonoBehaviour {
 	/// </summary>
 	public IEnumerator  WaitToFallDown() {
 		if(sacked == true) {
+			enabled = false;
 
 			if(ChallengeSelect.runTheBallselected == true)
 			{

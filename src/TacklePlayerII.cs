@@ -37,8 +37,8 @@ public class TacklePlayerII : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Starts a coroutine every frame while the fall animation plays, so saving and the whistle
-		// repeat until the scene loads.
+		// Starts WaitToFallDown while the fall animation plays; once sacked it turns this script
+		// off, so saving and the whistle happen once.
 		if(opCharacter.animation.IsPlaying("HITFROMBEHIND"))
 		{
 			StartCoroutine(WaitToFallDown());
@@ -75,6 +75,7 @@ public class TacklePlayerII : MonoBehaviour {
 	
 	public IEnumerator  WaitToFallDown() {
 		if(sacked == true) {
+			enabled = false;
 			// Saves before the 1.5 second wait so the data is written even though the scene
 			// changes afterwards.
 			GameSaveAndLoad.SaveData();

@@ -33,8 +33,8 @@ public class TacklePlayerIII : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Runs every frame while TackleVI plays, so FallBack is restarted and new coroutines are
-		// started until the scene loads.
+		// Runs while TackleVI plays; once sacked, WaitToFallDown turns this script off, so the
+		// fall and the whistle start once.
 		if(opCharacter.animation.IsPlaying("TackleVI")){
 			footballPlayer.animation.Play("FallBack");
 			StartCoroutine(WaitToFallDown());
@@ -76,7 +76,8 @@ public class TacklePlayerIII : MonoBehaviour {
 	
 	public IEnumerator  WaitToFallDown() {
 		if(sacked == true) {
-			// The whistle plays at 0.3 volume and restarts on each frame the coroutine is started.
+			enabled = false;
+			// The whistle plays once, at 0.3 volume.
 			audio.PlayOneShot(whistle, 0.3f);
 			yield return new WaitForSeconds(1.5f);
 			Application.LoadLevel("FinalScore9");

@@ -43,8 +43,9 @@ public class TacklePlayerInAIR : MonoBehaviour {
 		// Chooses between chasing and tackling every frame, even after the sack.
 		TacklePlayer();
 		
-		// While sacked, the fall, camera switch and a new scene-load coroutine repeat every frame;
-		// while not sacked, the carrier's child animation is kept stopped.
+		// While sacked, the fall, camera switch and scene-load coroutine start once, as
+		// WaitToFallDown turns this script off; while not sacked, the carrier's child animation is
+		// kept stopped.
 		if(sacked == true){
 			footballPlayer.transform.Find("NewFootballPlayer").animation.Play("Fallbackwards");
 			Physics.IgnoreCollision(footballPlayer.collider, collider);
@@ -93,6 +94,7 @@ public class TacklePlayerInAIR : MonoBehaviour {
 	
 	public IEnumerator  WaitToFallDown() {
 		if(sacked == true) {
+			enabled = false;
 			audio.PlayOneShot(whistle, 0.3f);
 			yield return new WaitForSeconds(1.5f);
 			Application.LoadLevel("FinalScore8");

@@ -32,8 +32,8 @@ public class TacklePlayerLevel13 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Runs every frame while TackleVI plays, so a new coroutine and a new whistle start each
-		// frame until the scene loads.
+		// Runs while TackleVI plays; once sacked, WaitToFallDown turns this script off, so the
+		// coroutine and the whistle start once.
 		if(opCharacter.animation.IsPlaying("TackleVI")){
 			footballPlayer.animation.Play("FallBack");
 			StartCoroutine(WaitToFallDown());
@@ -71,6 +71,7 @@ public class TacklePlayerLevel13 : MonoBehaviour {
 	
 	public IEnumerator  WaitToFallDown() {
 		if(sacked == true) {
+			enabled = false;
 			audio.PlayOneShot(whistle, 0.3f);
 			yield return new WaitForSeconds(1.5f);
 			Application.LoadLevel("FinalScore12");

@@ -31,8 +31,8 @@ public class TacklePlayerVI : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Runs every frame while TackleVI plays, so coroutines and whistles pile up until the
-		// scene loads.
+		// Runs while TackleVI plays; once sacked, WaitToFallDown turns this script off, so the
+		// coroutine and the whistle start once.
 		if(opCharacter.animation.IsPlaying("TackleVI")){
 			footballPlayer.animation.Play("FallBack");
 			StartCoroutine(WaitToFallDown());
@@ -75,6 +75,7 @@ public class TacklePlayerVI : MonoBehaviour {
 	
 	public IEnumerator  WaitToFallDown() {
 		if(sacked == true) {
+			enabled = false;
 			audio.PlayOneShot(whistle, 0.3f);
 			yield return new WaitForSeconds(1.5f);
 			Application.LoadLevel("FinalScore11");

@@ -39,8 +39,8 @@ public class TacklePlayerflag1 : MonoBehaviour
 	// Update is called once per frame
 	public virtual void  Update()
 	{
-		// A new TurnOffCollider coroutine starts on each frame TackleII plays, so several can wait
-		// their one second at once.
+		// TurnOffCollider starts while TackleII plays; once sacked it turns this script off, so
+		// one waits its second.
 		if (opCharacter.animation.IsPlaying("TackleII"))
 		{
 			WaitToFallDown();
@@ -78,6 +78,7 @@ public class TacklePlayerflag1 : MonoBehaviour
 		bool thisSwitch = true;
 		if (sacked == thisSwitch)
 		{
+			enabled = false;
 			flag.active = true;
 			// The flag player is destroyed one second after the sack, and then the shake plays a
 			// second time.

@@ -40,8 +40,8 @@ public class TacklePlayerflag2 : MonoBehaviour
 	// Update is called once per frame
 	public virtual void  Update()
 	{
-			// This runs every frame, but TurnOffCollider does nothing until sacked is true; after
-			// that, a new coroutine starts on each frame.
+			// This runs every frame, but TurnOffCollider does nothing until sacked is true; then it
+			// turns this script off, so it runs once.
 			WaitToFallDown();
 			StartCoroutine(TurnOffCollider());
 	
@@ -71,6 +71,7 @@ public class TacklePlayerflag2 : MonoBehaviour
 		bool thisSwitch = true;
 		if (sacked == thisSwitch)
 		{
+			enabled = false;
 			flag.active = true;
 				
 			// Destroying the flag player waits one second, and the shake then runs again.

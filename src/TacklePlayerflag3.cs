@@ -40,8 +40,8 @@ public class TacklePlayerflag3 : MonoBehaviour
 	// Update is called once per frame
 	public virtual void  Update()
 	{
-			// This has no animation check, so once sacked is true a fresh TurnOffCollider starts
-			// on every frame.
+			// This has no animation check; once sacked is true, TurnOffCollider turns this script
+			// off, so it runs once.
 			WaitToFallDown();
 			StartCoroutine(TurnOffCollider());
 	
@@ -71,6 +71,7 @@ public class TacklePlayerflag3 : MonoBehaviour
 		bool thisSwitch = true;
 		if (sacked == thisSwitch)
 		{
+			enabled = false;
 			flag.active = true;
 			// The flag player survives one second after the sack before it is destroyed.
 			yield return new WaitForSeconds(1);

@@ -61,8 +61,8 @@ public class TacklePlayerflagL14 : MonoBehaviour
 	// Update is called once per frame
 	public virtual void  Update()
 	{
-		// Only while TackleII is playing does a coroutine start, and a new one starts on each such
-		// frame.
+		// Only while TackleII is playing does a coroutine start; once sacked it turns this script
+		// off, so one starts.
 		if (opCharacter.animation.IsPlaying("TackleII"))
 		{
 			WaitToFallDown();
@@ -100,6 +100,7 @@ public class TacklePlayerflagL14 : MonoBehaviour
 		bool thisSwitch = true;
 		if (sacked == thisSwitch)
 		{
+			enabled = false;
 			flag.active = true;
 			// After one second the flag player is removed and then the rings appear, so the rings
 			// always follow the removal.

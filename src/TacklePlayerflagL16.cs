@@ -67,8 +67,8 @@ public class TacklePlayerflagL16 : MonoBehaviour
 	// Update is called once per frame
 	public virtual void  Update()
 	{
-		// While TackleII plays, a new TurnOffCollider starts every frame, and each one reactivates
-		// set3 and waits a second.
+		// While TackleII plays, TurnOffCollider starts; once sacked it reactivates set3, waits a
+		// second and turns this script off, so it runs once.
 		if (opCharacter.animation.IsPlaying("TackleII"))
 		{
 			WaitToFallDown();
@@ -105,6 +105,7 @@ public class TacklePlayerflagL16 : MonoBehaviour
 		bool thisSwitch = true;
 		if (sacked == thisSwitch)
 		{
+			enabled = false;
 			flag.active = true;
 			set3.gameObject.SetActiveRecursively(true);	
 			// The flag player is removed only after a one-second wait, so the tackle animations

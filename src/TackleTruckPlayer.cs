@@ -67,8 +67,8 @@ public class TackleTruckPlayer : MonoBehaviour
 	// Update is called once per frame
 	public virtual void  Update()
 	{
-		// While sacked, a new WaitToFallDown starts on every frame, and each one waits 2.5 seconds
-		// before loading a score scene.
+		// While sacked, WaitToFallDown starts and waits 2.5 seconds before loading a score scene;
+		// it turns this script off, so it starts once.
 		if (sacked)
 			StartCoroutine(WaitToFallDown());
 	}
@@ -141,6 +141,7 @@ public class TackleTruckPlayer : MonoBehaviour
 		
 		if (sacked == thisSwitch)
 		{
+		enabled = false;
 		// Which final score scene loads depends on the ChallengeSelect flag that is set; the
 		// whistle gets 2.5 seconds first.
 		if (ChallengeSelect.runTheBallselected)

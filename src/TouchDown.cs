@@ -38,7 +38,7 @@ public class TouchDown : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator OnTriggerEnter ( Collider other  ){
 		// Only the object named exactly "FBPlayer" triggers the touchdown.
-		if (other.gameObject.name == "FBPlayer")
+		if (other.gameObject.name == "FBPlayer" && !istouchdown)
 		{			
 			audio.PlayOneShot(whistle);
 			audio.PlayOneShot(touchDownYell);

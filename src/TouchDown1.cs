@@ -52,7 +52,7 @@ public class TouchDown1 : MonoBehaviour
 	
 	public virtual IEnumerator OnTriggerEnter ( Collider other  ){
 		// Triggered by tag, not name, unlike the other touchdown scripts.
-		if (other.gameObject.tag == "Player")
+		if (other.gameObject.tag == "Player" && !isTouchDown)
 		{	
 			JumpPlatformCollision.tripped = false;
 			// The sounds play by enabling their AudioSources, found by name in Start; they must

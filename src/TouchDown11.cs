@@ -30,7 +30,7 @@ public class TouchDown11 : MonoBehaviour
 	}
 	
 	public virtual IEnumerator OnTriggerEnter ( Collider other  ){
-		if (other.gameObject.name == "FBPlayer")
+		if (other.gameObject.name == "FBPlayer" && !istouchdown)
 		{	
 			audio.PlayOneShot(whistle);
 			audio.PlayOneShot(touchDownYell);

@@ -37,7 +37,7 @@ public class TouchDown7 : MonoBehaviour
 	}
 	
 	public virtual IEnumerator OnTriggerEnter ( Collider other  ){
-		if (other.gameObject.name == "FBPlayer")
+		if (other.gameObject.name == "FBPlayer" && !istouchdown)
 		{	
 			audio.PlayOneShot(whistle);
 			audio.PlayOneShot(touchDownYell);

@@ -25,7 +25,7 @@ public class TrophyAward : MonoBehaviour
 	
 	public void Update(){
 		// These totals are recomputed every frame. UnlockTrophies reads the same values to decide
-		// which trophies to show.
+		// which trophies to show. Each trophy loads TrophyScreen once, when it is first awarded.
 		total = FinalScoreVIII.Level1Complete + FinalScoreVIII.Level2Complete + FinalScoreVIII.Level3Complete + FinalScoreVIII.Level4Complete + FinalScoreVIII.Level5Complete + FinalScoreVIII.Level6Complete +
 		FinalScoreVIII.Level7Complete + FinalScoreVIII.Level8Complete + FinalScoreVIII.Level9Complete + FinalScoreVIII.Level10Complete;
 		// trophy 2 Obsticles
@@ -34,18 +34,18 @@ public class TrophyAward : MonoBehaviour
 		total3 = FinalScoreIX.Level1Complete + FinalScoreIX.Level2Complete + FinalScoreIX.Level3Complete + FinalScoreIX.Level4Complete + FinalScoreIX.Level5Complete + FinalScoreIX.Level6Complete +
 		FinalScoreIX.Level7Complete + FinalScoreIX.Level8Complete + FinalScoreIX.Level9Complete + FinalScoreIX.Level10Complete;
 		
-		if(total == 10){
+		if(total == 10 && !runTheBallTrophy){
 			runTheBallTrophy = true;
 			Application.LoadLevel("TrophyScreen");
 		}
-		if(total2 == 5){
+		if(total2 == 5 && !obsticleTrophy){
 			obsticleTrophy = true;
 			Application.LoadLevel("TrophyScreen");
 		}
-		if(Application.loadedLevelName == "TrophyScreen")
+		if(Application.loadedLevelName == "TrophyScreen" && !obsticleTrophy)
 			total2 = 0;
 		
-		if(total3 == 10){
+		if(total3 == 10 && !truckTrophy){
 			truckTrophy = true;
 			Application.LoadLevel("TrophyScreen");
 		}

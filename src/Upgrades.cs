@@ -9,8 +9,8 @@ using UnityEngine;
 public class Upgrades : MonoBehaviour
 {
 	/// <summary>
-	/// Per-instance flags start as "nothing bought", so the defaults in Update apply until a
-	/// purchase.
+	/// Per-instance flags start as "nothing bought"; the defaults in Update follow the static
+	/// purchase flags instead.
 	/// </summary>
 	public Upgrades(){
 		OriginalRunSpeed = true;
@@ -30,16 +30,16 @@ public class Upgrades : MonoBehaviour
 		float tackleDef = 0.0008f;
 		float setBlitz = 0.5f;
 		RunningSpeedValue = (int)370;
-		RunningSpeedAnim = (int)anim1;
+		RunningSpeedAnim = anim1;
 		AgilityValue = (int)4;
-		AgilityAnim =(int)anim1;
-		StrifeAnim =(int)setTackle;
-		tackleDefenseValue = (int)tackleDef;
-		tackleDefenseAnim = (int)setBlitz;
+		AgilityAnim =anim1;
+		StrifeAnim =setTackle;
+		tackleDefenseValue = tackleDef;
+		tackleDefenseAnim = setBlitz;
 		Blitz = true;
 		
-		paddingValue = (int)tackleDef;
-		paddingAnim = (int)setBlitz;
+		paddingValue = tackleDef;
+		paddingAnim = setBlitz;
 	}
 	
       	public GUITexture RunningSpeedx2;
@@ -69,10 +69,10 @@ public class Upgrades : MonoBehaviour
         public static Boolean PaddingLevel2;
         [NonSerialized]
         public static Boolean PaddingLevel3;
-        private Boolean isUsedRunningSpeedx2;
-        private Boolean isUsedRunningSpeedx3;
-        private Boolean isUsedRunningSpeedx4;
-        private Boolean isUsedRunningSpeedx5;
+        private static Boolean isUsedRunningSpeedx2;
+        private static Boolean isUsedRunningSpeedx3;
+        private static Boolean isUsedRunningSpeedx4;
+        private static Boolean isUsedRunningSpeedx5;
         [NonSerialized]
     	public static Boolean isUsedAgilityx2;
         [NonSerialized]
@@ -95,7 +95,7 @@ public class Upgrades : MonoBehaviour
         public static Boolean isUsedtackleDefenseL2;
         [NonSerialized]
         public static Boolean isUsedtackleDefenseL3;
-		private Boolean isUsedBLITZ;
+		private static Boolean isUsedBLITZ;
 		[NonSerialized]
 		public static Boolean isUsedPaddingL1;
         [NonSerialized]
@@ -117,26 +117,26 @@ public class Upgrades : MonoBehaviour
       	[NonSerialized]
       	public static int RunningSpeedValue;
         [NonSerialized]
-        public static int RunningSpeedAnim;
+        public static float RunningSpeedAnim;
         [NonSerialized]
         public static Single AgilityValue;
         [NonSerialized]
-        public static int AgilityAnim;
+        public static float AgilityAnim;
         [NonSerialized]
         public static Single StrifeValue;
         [NonSerialized]
-        public static int StrifeAnim;
+        public static float StrifeAnim;
         [NonSerialized]
-        public static int tackleDefenseValue;
+        public static float tackleDefenseValue;
         [NonSerialized]
-        public static int tackleDefenseAnim;
+        public static float tackleDefenseAnim;
 		[NonSerialized]
 		public static Boolean Blitz;
 		
 		[NonSerialized]
-		public static int paddingValue;
+		public static float paddingValue;
         [NonSerialized]
-        public static int paddingAnim;
+        public static float paddingAnim;
 		
 		public Boolean isBlitzOn = false;
 		[NonSerialized]
@@ -173,12 +173,12 @@ public class Upgrades : MonoBehaviour
 		
 		
 		Debug.Log(numberOfHits);
-		// The defaults are reapplied every frame until a purchase clears the matching flag.
-		// Without that check, each purchase would be undone on the next frame.
-		if(OriginalRunSpeed == true)
+		// The defaults are reapplied every frame until a tier is bought. The static purchase flags
+		// keep a purchase for the rest of the run, so reopening the shop does not undo it.
+		if(isUsedRunningSpeedx2 == false && isUsedRunningSpeedx3 == false && isUsedRunningSpeedx4 == false && isUsedRunningSpeedx5 == false)
 		{
 			RunningSpeedValue = 450;
-			RunningSpeedAnim = (int)anim3;
+			RunningSpeedAnim = anim3;
 		}
 		
 		// Keyed on the static agility flags, so once any agility tier has been bought, the default
@@ -193,11 +193,11 @@ public class Upgrades : MonoBehaviour
 		{
 		}
 		
-		if(tackleDefense == true)
-			tackleDefenseValue = (int)blitzon;
+		if(isUsedtackleDefenseL1 == false && isUsedtackleDefenseL2 == false && isUsedtackleDefenseL3 == false)
+			tackleDefenseValue = blitzon;
 		
-		// Blitz is forced off every frame unless this instance has isBlitzOn set.
-		if(isBlitzOn != true)
+		// Blitz is forced off every frame until it is bought.
+		if(isUsedBLITZ != true)
 			Blitz = false;
 		
 	
@@ -210,7 +210,7 @@ public class Upgrades : MonoBehaviour
 			isUsedRunningSpeedx2 = true;
 			// Run speed by tier is 450, 550, 650 and 800.
 			RunningSpeedValue = 450;
-			RunningSpeedAnim = (int)anim3;
+			RunningSpeedAnim = anim3;
 			Wallet.wallet -= 5000;
 		}
 		if (Wallet.wallet >= 10000 && RunningSpeedx3.HitTest (Input.mousePosition) && Input.GetMouseButtonDown (0) && isUsedRunningSpeedx3 == false)
@@ -219,7 +219,7 @@ public class Upgrades : MonoBehaviour
 			OriginalRunSpeed = false;
 			isUsedRunningSpeedx3 = true;
 			RunningSpeedValue = 550;
-			RunningSpeedAnim = (int)anim4;
+			RunningSpeedAnim = anim4;
 			Wallet.wallet -= 10000;
 		}
 		if (Wallet.wallet >= 20000 && RunningSpeedx4.HitTest (Input.mousePosition) && Input.GetMouseButtonDown (0) && isUsedRunningSpeedx4 == false)
@@ -228,7 +228,7 @@ public class Upgrades : MonoBehaviour
 			OriginalRunSpeed = false;
 			isUsedRunningSpeedx4 = true;
 			RunningSpeedValue = 650;
-			RunningSpeedAnim = (int)anim5;
+			RunningSpeedAnim = anim5;
 			Wallet.wallet -= 20000;
 		}
 		if (Wallet.wallet >= 30000 && RunningSpeedx5.HitTest (Input.mousePosition) && Input.GetMouseButtonDown (0) && isUsedRunningSpeedx5 == false)
@@ -237,7 +237,7 @@ public class Upgrades : MonoBehaviour
 			OriginalRunSpeed = false;
 			isUsedRunningSpeedx5 = true;
 			RunningSpeedValue = 800;
-			RunningSpeedAnim = (int)anim6;
+			RunningSpeedAnim = anim6;
 			Wallet.wallet -= 30000;
 		}
 		
@@ -248,6 +248,7 @@ public class Upgrades : MonoBehaviour
 			isUsedAgilityx2 = true;
 			AgilityValue = 200;
 			AgilityAnim = 1;
+			Wallet.wallet -= 5000;
 		}
 		if (Wallet.wallet >= 10000 && Agilityx3.HitTest (Input.mousePosition) && Input.GetMouseButtonDown (0) && isUsedAgilityx3 == false)
         {
@@ -256,6 +257,7 @@ public class Upgrades : MonoBehaviour
 			isUsedAgilityx3 = true;
 			AgilityValue = 300;
 			AgilityAnim = 1;
+			Wallet.wallet -= 10000;
 		}
 		if (Wallet.wallet >= 20000 && Agilityx4.HitTest (Input.mousePosition) && Input.GetMouseButtonDown (0) && isUsedAgilityx4 == false)
         {
@@ -264,6 +266,7 @@ public class Upgrades : MonoBehaviour
 			isUsedAgilityx4 = true;
 			AgilityValue = 400;
 			AgilityAnim = 2;
+			Wallet.wallet -= 20000;
 		}
 		if (Wallet.wallet >= 30000 && Agilityx5.HitTest (Input.mousePosition) && Input.GetMouseButtonDown (0) && isUsedAgilityx5 == false)
         {
@@ -272,6 +275,7 @@ public class Upgrades : MonoBehaviour
 			isUsedAgilityx5 = true;
 			AgilityValue = 500;
 			AgilityAnim = 2;
+			Wallet.wallet -= 30000;
 		}
 		
 		if (Wallet.wallet >= 5000 && Strifex2.HitTest (Input.mousePosition) && Input.GetMouseButtonDown (0) && isUsedStrifex2 == false)
@@ -280,7 +284,8 @@ public class Upgrades : MonoBehaviour
 			OriginalStrifeSpeed = false;
 			isUsedStrifex2 = true;
 			StrifeValue = 200;
-			StrifeAnim = (int)tender;
+			StrifeAnim = tender;
+			Wallet.wallet -= 5000;
 		}
 		if (Wallet.wallet >= 10000 && Strifex3.HitTest (Input.mousePosition) && Input.GetMouseButtonDown (0) && isUsedStrifex3 == false)
         {
@@ -288,7 +293,8 @@ public class Upgrades : MonoBehaviour
 			OriginalStrifeSpeed = false;
 			isUsedStrifex3 = true;
 			StrifeValue = 300;
-			StrifeAnim = (int)anim4;
+			StrifeAnim = anim4;
+			Wallet.wallet -= 10000;
 		}
 		if (Wallet.wallet >= 20000 && Strifex4.HitTest (Input.mousePosition) && Input.GetMouseButtonDown (0) && isUsedStrifex4 == false)
         {
@@ -297,6 +303,7 @@ public class Upgrades : MonoBehaviour
 			isUsedStrifex4 = true;
 			StrifeValue = 400;
 			StrifeAnim = 1;
+			Wallet.wallet -= 20000;
 		}
 		if (Wallet.wallet >= 30000 && Strifex5.HitTest (Input.mousePosition) && Input.GetMouseButtonDown (0) && isUsedStrifex5 == false)
         {
@@ -304,7 +311,8 @@ public class Upgrades : MonoBehaviour
 			OriginalStrifeSpeed = false;
 			isUsedStrifex5 = true;
 			StrifeValue = 500;
-			StrifeAnim = (int)anim5;
+			StrifeAnim = anim5;
+			Wallet.wallet -= 30000;
 		}
 		
 		if (Wallet.wallet >= 5000 && tackleDefenseL1.HitTest (Input.mousePosition) && Input.GetMouseButtonDown (0) && isUsedtackleDefenseL1 == false)
@@ -312,30 +320,34 @@ public class Upgrades : MonoBehaviour
 			buttonSound.audio.Play();
 			tackleDefense = false;
 			isUsedtackleDefenseL1 = true;
-			tackleDefenseValue = (int)anim6;
+			tackleDefenseValue = anim6;
+			Wallet.wallet -= 5000;
 		}
 		if (Wallet.wallet >= 10000 && tackleDefenseL2.HitTest (Input.mousePosition) && Input.GetMouseButtonDown (0) && isUsedtackleDefenseL2 == false)
         {
 			buttonSound.audio.Play();
 			tackleDefense = false;
 			isUsedtackleDefenseL2 = true;
-			tackleDefenseValue = (int)anim6;
+			tackleDefenseValue = anim6;
+			Wallet.wallet -= 10000;
 		}
 		if (Wallet.wallet >= 20000 && tackleDefenseL3.HitTest (Input.mousePosition) && Input.GetMouseButtonDown (0) && isUsedtackleDefenseL3 == false)
         {
 			buttonSound.audio.Play();
 			tackleDefense = false;
 			isUsedtackleDefenseL3 = true;
-			tackleDefenseValue = (int)anim6;
+			tackleDefenseValue = anim6;
+			Wallet.wallet -= 20000;
 		}
-		// Blitz costs 100000. isUsedBLITZ is a per-instance field, unlike the static padding and
-		// agility flags, so it starts false again whenever the shop object is created anew.
+		// Blitz costs 100000. isUsedBLITZ is static, like the padding and agility flags, so it
+		// stays set when the shop object is created anew.
 		if (Wallet.wallet >= 100000 && BLITZ.HitTest (Input.mousePosition) && Input.GetMouseButtonDown (0) && isUsedBLITZ == false)
         {
 			buttonSound.audio.Play();
 			isBlitzOn = true;
 			isUsedBLITZ = true;
 			Blitz = true;
+			Wallet.wallet -= 100000;
 		}
 		
 		// Padding tiers are exclusive. Buying one turns the other two off and sets the hit count

@@ -46,8 +46,7 @@ public class cm : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Runs every frame while sacked, so a new WaitToFallDown coroutine starts each frame; the
-		// first one to finish its wait loads the scene.
+		// While sacked, WaitToFallDown starts; it turns this script off, so it starts once.
 		if (sacked == true)
 		{
 			StartCoroutine(WaitToFallDown());
@@ -118,6 +117,7 @@ public class cm : MonoBehaviour {
 	/// </summary>
 	public IEnumerator  WaitToFallDown() {
 		if(sacked == true) {
+			enabled = false;
 			if(ChallengeSelect.runTheBallselected == true)
 			{
 				whistle.audio.Play();

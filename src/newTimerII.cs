@@ -4,8 +4,7 @@ using System.Collections;
 public class newTimerII : MonoBehaviour{
 
 	/// <summary>
-	/// Static with no Start reset, so 120 holds only for the first run; later runs begin from what
-	/// was left.
+	/// Static, so it survives scene loads; Start sets it to 120.
 	/// </summary>
 	static public float roundTime = 120;
 	public GUIText timerText;
@@ -13,6 +12,10 @@ public class newTimerII : MonoBehaviour{
 	public int thisSecond;
 	public int lastSecond;
 	
+    public void Start (){
+    roundTime = 120;
+    }
+
     public void Update () {
     StartCoroutine_Auto (stopTime());
     }
@@ -44,6 +47,8 @@ public IEnumerator stopTime (){
          
          if ( roundTime <= 1 ){
             timerText.GetComponent<GUIText>().enabled = false;
+            // The round is over: Update stops here, so one wait and one load follow.
+            enabled = false;
             yield return new WaitForSeconds (2);
             // Index into the build settings list, so reordering scenes there changes the target.
             Application.LoadLevel(11);

@@ -52,6 +52,8 @@ public IEnumerator stopTime (){
          
          if ( roundTime <= 1 ){
             timerText.GetComponent<GUIText>().enabled = false;
+            // The round is over: Update stops here, so one wait and one load follow.
+            enabled = false;
             yield return new WaitForSeconds (2);
             Application.LoadLevel("FinalScore15");
          }

@@ -48,6 +48,9 @@ public class TouchZone
 	public float GetMultiTouchDuration() { return duration; }
 	public Vector2 GetMultiPos() { return pos; }
 	public Vector2 GetMultiDragDelta(bool corrected = false) { return dragDelta; }
+	public float GetUniTouchDuration() { return duration; }
+	public Vector2 GetUniPos() { return pos; }
+	public Vector2 GetUniDragDelta(bool corrected = false) { return dragDelta; }
 	public Vector2 GetReleasedMultiStartPos(TouchCoordSys cs = TouchCoordSys.SCREEN) { return startPos; }
 	public Vector2 GetReleasedMultiEndPos(TouchCoordSys cs = TouchCoordSys.SCREEN) { return endPos; }
 	public Vector2 GetReleasedMultiDragVel() { return dragVel; }

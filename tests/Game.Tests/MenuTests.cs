@@ -230,7 +230,7 @@ public class MenuTests : Scene
 		Assert.Equal(1000, Wallet.wallet);
 		Assert.True(ChooseChallenge2.buyLevel4OC);
 		Assert.Equal(new[] { 1, 1, 1, 0 }, new[] { FinalScoreVIII.Level1Complete, FinalScoreXII.Level2Complete, FinalScoreIX.Level3Complete, FinalScoreVIII.Level3Complete });
-		Assert.Equal(new[] { 3, 3, 0 }, new[] { ChooseChallenge.showButton, ChooseChallenge2.showButton, ChooseChallenge3.showButton });
+		Assert.Equal(new[] { 3, 3, 1 }, new[] { ChooseChallenge.showButton, ChooseChallenge2.showButton, ChooseChallenge3.showButton });
 	}
 
 	[Fact]

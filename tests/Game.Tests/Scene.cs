@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -60,15 +62,23 @@ public abstract class Scene : IDisposable
 	static UnityEngine.Object Set(UnityEngine.Object o, string name) { o.name = name; return o; }
 	static GameObject Inactive(string name) { GameObject go = new GameObject(name); go.active = false; return go; }
 
+	// The game's statics as its static initialisers leave them, read once before any test changes them.
+	static Dictionary<FieldInfo, object> firstValues;
+
 	// A restart of the program: the game's statics back to their first values, an empty scene; PlayerPrefs stays.
 	protected static void Restart()
 	{
-		foreach (Type type in typeof(NewMainMenu).Assembly.GetTypes())
+		if (firstValues == null)
 		{
-			foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-				if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-			if (type.TypeInitializer != null) type.TypeInitializer.Invoke(null, null);
+			firstValues = new Dictionary<FieldInfo, object>();
+			foreach (Type type in typeof(NewMainMenu).Assembly.GetTypes())
+			{
+				RuntimeHelpers.RunClassConstructor(type.TypeHandle);
+				foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+					if (!f.IsLiteral && !f.IsInitOnly) firstValues[f] = f.GetValue(null);
+			}
 		}
+		foreach (KeyValuePair<FieldInfo, object> first in firstValues) first.Key.SetValue(null, first.Value);
 		Engine.Reset();
 	}
 
