@@ -145,6 +145,19 @@ public class DrillTests : Scene
 		Press("8", 1);
 		Assert.Equal(120, newTimer.roundTime);
 		Assert.Equal("Multi-Drill Goal", Application.loadedLevelName);
+
+		// The second level counts its throws afresh, whatever a finished level left.
+		FireSecondLevel.points = 4;
+		FireSecondLevel second = Add<FireSecondLevel>("Thrower2");
+		second.bullet = Football();
+		second.warrior.AddComponent<Rigidbody>().isKinematic = true;
+		Engine.Step();
+		Input.Hold("Fire1");
+		Engine.Step();
+		Input.Release("Fire1");
+		Engine.Step(120);
+		Assert.Equal(1, FireSecondLevel.points);
+		Assert.Equal("Multi-Drill Goal", Application.loadedLevelName);
 	}
 
 	[Fact]
@@ -194,6 +207,17 @@ public class DrillTests : Scene
 		Input.Hold("left ctrl");
 		Engine.Step(3);
 		Assert.NotEqual(2, follow.cam.transform.localPosition.x);
+		Engine.Step(60);
+		Assert.Equal(2, follow.cam.transform.localPosition.x);
+
+		// A second press while the camera sways leaves its rest place as it was.
+		Input.Release("left ctrl");
+		Engine.Step();
+		Input.Hold("left ctrl");
+		Engine.Step(3);
+		Input.Release("left ctrl");
+		Engine.Step();
+		Input.Hold("left ctrl");
 		Engine.Step(60);
 		Assert.Equal(2, follow.cam.transform.localPosition.x);
 	}

@@ -69,8 +69,10 @@ public class MenuTests : Scene
 		Assert.Equal("Joe Runner", colors.jerseyName.text);
 		Assert.Equal("12", colors.JerseyNumberRight1.text);
 
+		colors.colorBlue = Color.red;
 		Press("style2");
 		Assert.Equal("altBluesomeTexture7", colors.myCharacter.renderer.material.mainTexture.name);
+		Assert.Equal(Color.red, ChangePlayerColors.shareMaterial);
 		Assert.Equal(Color.black, colors.jerseyNumberFront.renderer.material.color);
 		Press("colorBlackSkinTex");
 		Assert.Same(ChangePlayerColors.shareTexture, colors.myCharacter.renderer.material.mainTexture);
@@ -196,6 +198,30 @@ public class MenuTests : Scene
 		Engine.Step();
 		Assert.Equal(0, Wallet.wallet);
 		Assert.Equal(550, Upgrades.RunningSpeedValue);
+		Assert.Equal(0.9f, Upgrades.RunningSpeedAnim);
+
+		// Agility, strafe, tackle defense and blitz are charged too.
+		Input.Release("mouse 0");
+		foreach (GUITexture button in new[] { shop.Agilityx2, shop.Strifex2, shop.tackleDefenseL1, shop.BLITZ })
+		{
+			Wallet.wallet = button == shop.BLITZ ? 100000 : 5000;
+			button.pixelInset = new Rect(300, 100, 50, 50);
+			Input.mousePosition = new Vector3(320, 120, 0);
+			Engine.Step();
+			Input.Hold("mouse 0");
+			Engine.Step();
+			Input.Release("mouse 0");
+			button.pixelInset = new Rect();
+			Assert.Equal(0, Wallet.wallet);
+		}
+
+		// The purchases outlive the shop when it is opened again.
+		Load("Shop");
+		Obj("ButtonSound");
+		Add<Upgrades>("Shop");
+		Engine.Step(2);
+		Assert.Equal(550, Upgrades.RunningSpeedValue);
+		Assert.True(Upgrades.Blitz);
 	}
 
 	[Fact]

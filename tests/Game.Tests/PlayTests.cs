@@ -64,6 +64,33 @@ public class PlayTests : Scene
 		Assert.Equal(770, CharacterMotorMovement.maxForwardSpeed);
 		Assert.False(breathing.breathingSound.active);
 		Assert.Equal(stopped, carrier.transform.position);
+
+		// The hurdle button jumps only while it is touched.
+		GameObject jumper = Carrier("Jumper");
+		Add<CharacterEngineDebug>(jumper).hurdleButton.pixelInset = new Rect(0, 0, 50, 50);
+		Input.touches = new[] { new Touch { position = new Vector2(10, 10), phase = TouchPhase.Began } };
+		Engine.Step();
+		Assert.True(jumper.GetComponent<CharacterMotor>().inputJump);
+		Input.touches = new Touch[0];
+		Engine.Step();
+		Assert.False(jumper.GetComponent<CharacterMotor>().inputJump);
+
+		// A mannequin hit takes the carrier's only one off: level 9 loads.
+		Engine.SceneNames.Clear();
+		for (int i = 0; i < 10; i++) Engine.SceneNames.Add("Scene" + i);
+		HitAMannequin<CharacterEngine>();
+		HitAMannequin<CharacterEngineDebug>();
+		HitAMannequin<CharacterEngineDebug2>();
+	}
+
+	static void HitAMannequin<T>() where T : MonoBehaviour, new()
+	{
+		Load("Scene0");
+		GameObject carrier = Carrier();
+		Add<T>(carrier);
+		carrier.SendMessage("OnControllerColliderHit", new ControllerColliderHit { gameObject = Obj("manniquinn(Clone)") });
+		Engine.Step();
+		Assert.Equal("Scene9", Application.loadedLevelName);
 	}
 
 	[Fact]
@@ -112,6 +139,12 @@ public class PlayTests : Scene
 		Input.touches = new[] { new Touch { position = new Vector2(10, 10), phase = TouchPhase.Stationary } };
 		Engine.Step(30);
 		Assert.True(pad.transform.position.z > 1);
+		Assert.True(dpad.player.animation.IsPlaying("RunPlayer"));
+		float forward = pad.transform.position.z;
+		dpad.downButton.pixelInset = new Rect(200, 0, 50, 50);
+		Input.touches = new[] { new Touch { position = new Vector2(210, 10), phase = TouchPhase.Stationary } };
+		Engine.Step(30);
+		Assert.True(pad.transform.position.z < forward);
 		Input.touches = new[] { new Touch { position = new Vector2(110, 10), phase = TouchPhase.Stationary } };
 		Engine.Step(30);
 		Assert.True(pad.transform.eulerAngles.y > 1);
@@ -150,7 +183,9 @@ public class PlayTests : Scene
 		Wallet.wallet = 100;
 		TouchDown1 endZone = Add<TouchDown1>("EndZone");
 		endZone.time = Add<newTimer>("Timer");
-		Add<DropBall>("Ball").football.AddComponent<Rigidbody>().isKinematic = true;
+		DropBall drop = Add<DropBall>("Ball");
+		drop.forceValue = 6000;
+		drop.football.AddComponent<Rigidbody>().isKinematic = true;
 		Engine.Step();
 		endZone.SendMessage("OnTriggerEnter", carrier.collider);
 		Assert.True(TouchDown1.isTouchDown);
@@ -161,6 +196,8 @@ public class PlayTests : Scene
 		Engine.Step(90);
 		Assert.False(endZone.parentPlayer.active);
 		Assert.True(GameObject.Find("football").transform.position.y < 0);
+		// The drop's push is given once: about 100 down, then gravity alone.
+		Assert.InRange(drop.football.rigidbody.velocity.y, -1000, -100);
 		Engine.Step(540);
 		Assert.Equal("FinalScore8", Application.loadedLevelName);
 
@@ -213,8 +250,20 @@ public class PlayTests : Scene
 		Assert.False(tackler.turnOffControls.enabled);
 		Assert.False(tackler.touchdownCollider.isTrigger);
 		Assert.True(GameObject.Find("WhistleBlow").audio.isPlaying);
-		Engine.Step(160);
+		Engine.Step(100);
+		Assert.Single(GameObject.Find("WhistleBlow").audio.played);
+		Engine.Step(60);
 		Assert.Equal("FinalScore8", Application.loadedLevelName);
+
+		// A tackler whose TackleVI drives the sack blows its whistle once, then FinalScore10 loads.
+		TacklePlayerV tacklerV = Add<TacklePlayerV>("TacklerV");
+		tacklerV.opCharacter.animation["TackleVI"].wrapMode = WrapMode.Loop;
+		Engine.Step();
+		tacklerV.SendMessage("OnTriggerEnter", Carrier().collider);
+		Engine.Step(60);
+		Assert.Single(tacklerV.audio.played.FindAll(clip => clip == tacklerV.whistle));
+		Engine.Step(40);
+		Assert.Equal("FinalScore10", Application.loadedLevelName);
 	}
 
 	[Fact]
@@ -222,11 +271,21 @@ public class PlayTests : Scene
 	{
 		GameObject carrier = Carrier();
 		carrier.transform.position = new Vector3(100, 0, 0);
+		EnemyAI.attackSpeed = 400;
 		EnemyAI defender = Add<EnemyAI>("Defender");
 		defender.target = carrier.transform;
 		Engine.Step(3);
 		Assert.InRange(defender.transform.eulerAngles.y, 89, 91);
 		Assert.InRange(defender.transform.position.x, 10, 99);
+		Assert.Equal(400, EnemyAI.attackSpeed);
+
+		// Within attack distance, the defender also closes in on its own.
+		EnemyAI.attackSpeed = 0;
+		EnemyAI near = Add<EnemyAI>("Near");
+		near.target = carrier.transform;
+		near.transform.position = new Vector3(110, 0, 0);
+		Engine.Step(30);
+		Assert.InRange(near.transform.position.x, 100, 109.9f);
 	}
 
 	[Fact]
@@ -287,6 +346,7 @@ public class PlayTests : Scene
 		third.SendMessage("OnTriggerEnter", carrier.collider);
 		Engine.Step(120);
 		Assert.False(endZone.baracade.enabled);
+		Assert.Equal(0, follow.cam.transform.localPosition.x);
 		Assert.False(first.destroyFlagPlayer);
 
 		endZone.SendMessage("OnTriggerEnter", carrier.collider);
@@ -309,6 +369,13 @@ public class PlayTests : Scene
 		Assert.False(timer.timerText.enabled);
 		Engine.Step(130);
 		Assert.Equal("FinalScore12", Application.loadedLevelName);
+		Assert.Equal(1, newTimer.roundTime);
+
+		// The drill timers start each round from their full time, whatever the last one left.
+		newTimerII.roundTime = newTimerIII.roundTime = newTimerIV.roundTime = 0;
+		GUIText[] texts = { Add<newTimerII>("Timer2").timerText, Add<newTimerIII>("Timer3").timerText, Add<newTimerIV>("Timer4").timerText };
+		Engine.Step();
+		Assert.Equal(new[] { "1:59", "1:59", "1:59" }, System.Array.ConvertAll(texts, text => text.text));
 	}
 
 	[Fact]
@@ -329,6 +396,11 @@ public class PlayTests : Scene
 		ChooseChallenge2.canRestartWave1 = true;
 		Obj("ButtonSound");
 		Add<FinalScoreXII>("Results");
+		ManniquinCollideLevel1.score = 1;
+		Engine.Step();
+		Assert.DoesNotContain("YOU  QUALIFIED!!! ", GUI.Drawn);
+		Assert.Equal(0, FinalScoreXII.Level1Complete);
+		ManniquinCollideLevel1.score = 0;
 		Engine.Step();
 		Assert.Contains("YOU  QUALIFIED!!! ", GUI.Drawn);
 		Assert.DoesNotContain("YOU DID NOT QUALIFY!!! ", GUI.Drawn);
@@ -340,9 +412,23 @@ public class PlayTests : Scene
 		Press("EXIT", 1);
 		Assert.Equal("DirectionsScreenObsticles", Application.loadedLevelName);
 
+		// Stopping the running back qualifies and pays only with time left and no touchdown.
 		ChooseChallenge3.canRestartWave4 = true;
 		TacklePlayerII.sacked = true;
 		Wallet.wallet = 0;
+		newTimer.roundTime = 1;
+		Obj("ButtonSound");
+		Add<FinalScoreIX>("Results");
+		Engine.Step();
+		Assert.Equal(0, Wallet.wallet);
+		Assert.DoesNotContain("YOU QUALIFIED!!! ", GUI.Drawn);
+		newTimer.roundTime = 30;
+		TouchDown3.istouchdown = cm.sacked = true;
+		Engine.Step();
+		Assert.DoesNotContain("YOU QUALIFIED!!! ", GUI.Drawn);
+		Assert.Equal(0, FinalScoreIX.Level4Complete);
+		TouchDown3.istouchdown = cm.sacked = false;
+		Load("FinalScore9");
 		Obj("ButtonSound");
 		Add<FinalScoreIX>("Results");
 		Engine.Step();
@@ -368,12 +454,17 @@ public class PlayTests : Scene
 		shelf.obsticlesTrophy.SetActiveRecursively(false);
 		DefeatChallengePrompt prompt = Add<DefeatChallengePrompt>("Prompt");
 		prompt.thisChallenge.active = prompt.allChallenge.active = false;
+		Add<TrophyAward>("Trophies");
 		Engine.Step();
 		Assert.True(shelf.runTheBallTrophy.active);
 		Assert.False(shelf.obsticlesTrophy.active);
 		Assert.True(prompt.thisChallenge.active);
+		// Trophies already awarded show on the trophy screen without loading it again.
+		foreach (FieldInfo f in typeof(FinalScoreXII).GetFields(BindingFlags.Static | BindingFlags.Public))
+			if (f.Name.EndsWith("Complete")) f.SetValue(null, 1);
 		TrophyAward.obsticleTrophy = TrophyAward.truckTrophy = true;
 		Engine.Step();
+		Assert.True(shelf.obsticlesTrophy.active);
 		Assert.True(prompt.allChallenge.active);
 		Assert.False(prompt.thisChallenge.active);
 		Assert.Contains("SPECIAL THANKS TO WELTARIX", GUI.Drawn);
