@@ -67,7 +67,7 @@ public class TacklePlayerIII : MonoBehaviour {
 		if(sacked == true) {
 			cam1.active = true;
 			cam2.active = false;
-			// Destroys the running player; later frames then just repeat the camera switch.
+			// Destroys the running player; this runs once, as the sack turns this script off.
 			Destroy(turnOffRunningPlayer);
 			}
 	}

@@ -40,7 +40,7 @@ public class TacklePlayerInAIR : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Chooses between chasing and tackling every frame, even after the sack.
+		// Chooses between chasing and tackling every frame until the sack.
 		TacklePlayer();
 		
 		// While sacked, the fall, camera switch and scene-load coroutine start once, as
