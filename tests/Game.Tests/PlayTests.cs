@@ -437,13 +437,19 @@ public class PlayTests : Scene
 		Assert.Equal("Wave4StopRunningback", Application.loadedLevelName);
 	}
 
+	// Every LevelNComplete of a challenge's result screen set, as winning all its waves leaves them.
+	static void CompleteEveryWave(System.Type results)
+	{
+		foreach (FieldInfo f in results.GetFields(BindingFlags.Static | BindingFlags.Public))
+			if (f.Name.EndsWith("Complete")) f.SetValue(null, 1);
+	}
+
 	[Fact]
 	public void TrophiesAndTheGameCompleteScreens()
 	{
 		Engine.SceneNames.Clear();
 		Engine.SceneNames.Add("TitleScreen");
-		foreach (FieldInfo f in typeof(FinalScoreVIII).GetFields(BindingFlags.Static | BindingFlags.Public))
-			if (f.Name.EndsWith("Complete")) f.SetValue(null, 1);
+		CompleteEveryWave(typeof(FinalScoreVIII));
 		Add<TrophyAward>("Trophies");
 		Engine.Step();
 		Assert.True(TrophyAward.runTheBallTrophy);
@@ -460,8 +466,7 @@ public class PlayTests : Scene
 		Assert.False(shelf.obsticlesTrophy.active);
 		Assert.True(prompt.thisChallenge.active);
 		// Trophies already awarded show on the trophy screen without loading it again.
-		foreach (FieldInfo f in typeof(FinalScoreXII).GetFields(BindingFlags.Static | BindingFlags.Public))
-			if (f.Name.EndsWith("Complete")) f.SetValue(null, 1);
+		CompleteEveryWave(typeof(FinalScoreXII));
 		TrophyAward.obsticleTrophy = TrophyAward.truckTrophy = true;
 		Engine.Step();
 		Assert.True(shelf.obsticlesTrophy.active);
