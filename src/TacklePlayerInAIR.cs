@@ -50,7 +50,7 @@ public class TacklePlayerInAIR : MonoBehaviour {
 			footballPlayer.transform.Find("NewFootballPlayer").animation.Play("Fallbackwards");
 			Physics.IgnoreCollision(footballPlayer.collider, collider);
 			StartCoroutine(WaitToFallDown());
-			shakeCamera();
+			SwitchCameras();
 			Physics.IgnoreCollision(footballPlayer.collider, collider);
 		}
 		else
@@ -82,7 +82,7 @@ public class TacklePlayerInAIR : MonoBehaviour {
 	
 	
 	
-	public void shakeCamera()
+	public void SwitchCameras()
 	{
 		if(sacked == true) {
 			cam1.active = true;

@@ -37,7 +37,7 @@ public class TacklePlayerLevel13 : MonoBehaviour {
 		if(opCharacter.animation.IsPlaying("TackleVI")){
 			footballPlayer.animation.Play("FallBack");
 			StartCoroutine(WaitToFallDown());
-			shakeCamera();
+			SwitchCameras();
 			// Stops the two colliders from pushing each other apart during the tackle.
 			Physics.IgnoreCollision(footballPlayer.collider, collider);
 		}
@@ -59,7 +59,7 @@ public class TacklePlayerLevel13 : MonoBehaviour {
 		
 	}
 	
-	public void shakeCamera()
+	public void SwitchCameras()
 	{
 		if(sacked == true) {
 			cam1.active = true;

@@ -36,7 +36,7 @@ public class TacklePlayerVI : MonoBehaviour {
 		if(opCharacter.animation.IsPlaying("TackleVI")){
 			footballPlayer.animation.Play("FallBack");
 			StartCoroutine(WaitToFallDown());
-			TurnOffCollider();
+			SwitchCameras();
 			// Stops the two colliders from pushing each other apart during the tackle.
 			Physics.IgnoreCollision(footballPlayer.collider, collider);
 		}
@@ -60,10 +60,7 @@ public class TacklePlayerVI : MonoBehaviour {
 	
 	
 	
-	/// <summary>
-	/// Despite its name, this only swaps the active camera.
-	/// </summary>
-	public void TurnOffCollider()
+	public void SwitchCameras()
 	{
 		if(sacked == true) {
 			cam1.active = true;

@@ -75,8 +75,7 @@ public class TacklePlayerflag1 : MonoBehaviour
 	
 	public virtual IEnumerator TurnOffCollider()
 	{
-		bool thisSwitch = true;
-		if (sacked == thisSwitch)
+		if (sacked)
 		{
 			enabled = false;
 			flag.active = true;
@@ -93,8 +92,7 @@ public class TacklePlayerflag1 : MonoBehaviour
 	
 	public virtual void WaitToFallDown()
 	{
-		bool thisSwitch = true;
-		if (sacked == thisSwitch)
+		if (sacked)
 		{
 		}
 		

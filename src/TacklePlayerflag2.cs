@@ -68,8 +68,7 @@ public class TacklePlayerflag2 : MonoBehaviour
 	
 	public virtual IEnumerator TurnOffCollider()
 	{
-		bool thisSwitch = true;
-		if (sacked == thisSwitch)
+		if (sacked)
 		{
 			enabled = false;
 			flag.active = true;
@@ -85,8 +84,7 @@ public class TacklePlayerflag2 : MonoBehaviour
 	
 	public virtual void WaitToFallDown()
 	{
-		bool thisSwitch = true;
-		if (sacked == thisSwitch)
+		if (sacked)
 		{
 		}
 		

@@ -68,8 +68,7 @@ public class TacklePlayerflag3 : MonoBehaviour
 	
 	public virtual IEnumerator TurnOffCollider()
 	{
-		bool thisSwitch = true;
-		if (sacked == thisSwitch)
+		if (sacked)
 		{
 			enabled = false;
 			flag.active = true;
@@ -84,8 +83,7 @@ public class TacklePlayerflag3 : MonoBehaviour
 	
 	public virtual void WaitToFallDown()
 	{
-		bool thisSwitch = true;
-		if (sacked == thisSwitch)
+		if (sacked)
 		{
 		}
 		

@@ -97,8 +97,7 @@ public class TacklePlayerflagL14 : MonoBehaviour
 	
 	public virtual IEnumerator TurnOffCollider()
 	{
-		bool thisSwitch = true;
-		if (sacked == thisSwitch)
+		if (sacked)
 		{
 			enabled = false;
 			flag.active = true;
@@ -125,8 +124,7 @@ public class TacklePlayerflagL14 : MonoBehaviour
 	
 	public virtual void WaitToFallDown()
 	{
-		bool thisSwitch = true;
-		if (sacked == thisSwitch)
+		if (sacked)
 		{
 		}
 		

@@ -102,8 +102,7 @@ public class TacklePlayerflagL16 : MonoBehaviour
 	
 	public virtual IEnumerator TurnOffCollider()
 	{
-		bool thisSwitch = true;
-		if (sacked == thisSwitch)
+		if (sacked)
 		{
 			enabled = false;
 			flag.active = true;
@@ -118,8 +117,7 @@ public class TacklePlayerflagL16 : MonoBehaviour
 	
 	public virtual void WaitToFallDown()
 	{
-		bool thisSwitch = true;
-		if (sacked == thisSwitch)
+		if (sacked)
 		{
 		}
 		

@@ -123,12 +123,10 @@ public class TackleTruckPlayer : MonoBehaviour
 		}
 	}
 	
-	public virtual void  shakeCamera()
+	public virtual void  SwitchCameras()
 	{
-		bool thisSwitch=true;
-		
 		// Switches to cam2 only after a sack, and only when SwitchCamera.FPCameraSwitch is set.
-		if (sacked == thisSwitch && SwitchCamera.FPCameraSwitch)
+		if (sacked && SwitchCamera.FPCameraSwitch)
 		{
 			cam1.enabled = false;
 			cam2.enabled = true;
@@ -137,9 +135,7 @@ public class TackleTruckPlayer : MonoBehaviour
 	
 	public virtual IEnumerator WaitToFallDown()
 	{
-		bool thisSwitch=true;
-		
-		if (sacked == thisSwitch)
+		if (sacked)
 		{
 		enabled = false;
 		// Which final score scene loads depends on the ChallengeSelect flag that is set; the
@@ -173,14 +169,14 @@ public class TackleTruckPlayer : MonoBehaviour
 	{
 		// Both positions are local, so this is a true distance only when the two objects share a
 		// parent.
-		float Dist = (footballPlayer.transform.localPosition - opCharacterDist.transform.localPosition).magnitude;
+		float enemyDistance = (footballPlayer.transform.localPosition - opCharacterDist.transform.localPosition).magnitude;
 		
 		// A distance of exactly 120 matches neither branch, so the current clip keeps playing.
-		if (Dist < 120)
+		if (enemyDistance < 120)
 		{
 			opCharacter.animation.CrossFade("TRUCK");
 		}
-		else if (Dist > 120)
+		else if (enemyDistance > 120)
 		{
 			opCharacter.animation.CrossFade("Run");
 		}

@@ -99,7 +99,7 @@ public class cm : MonoBehaviour {
 	
 	
 	
-	public void shakeCamera()
+	public void SwitchCameras()
 	{
 		// Switches to the second camera only when the carrier was sacked while first-person view
 		// was on.
