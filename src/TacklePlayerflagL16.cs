@@ -84,7 +84,7 @@ public class TacklePlayerflagL16 : MonoBehaviour
 			
 			flag.active = true;
 			// SetActiveRecursively turns on set3 and every child under it, not just the root.
-			set3.gameObject.SetActiveRecursively(true);
+			set3.SetActiveRecursively(true);
 			audio.PlayOneShot(playerHitSound);
 			audio.PlayOneShot(playerYell);
 			// From here on, the touchdown collider blocks instead of reporting trigger entries.
@@ -106,7 +106,7 @@ public class TacklePlayerflagL16 : MonoBehaviour
 		{
 			enabled = false;
 			flag.active = true;
-			set3.gameObject.SetActiveRecursively(true);	
+			set3.SetActiveRecursively(true);	
 			// The flag player is removed only after a one-second wait, so the tackle animations
 			// can be seen first.
 			yield return new WaitForSeconds(1);
