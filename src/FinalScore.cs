@@ -16,8 +16,6 @@ public class FinalScore : MonoBehaviour {
 	
 	void OnGUI ()
 	{
-		// Always true, so the checks below only test whether each metal flag is true.
-		bool  hardButtonPressed=true;
 		GUI.skin = customSkin;
 		
 		scale.x = Screen.width / originalWidth;
@@ -42,10 +40,10 @@ public class FinalScore : MonoBehaviour {
 			
 				GUI.Label (new Rect(300, 150, 500, 500),"YOU QUALIFIED!!! ");			
 				
-				if(AccuracyDiscription.easyMetal==hardButtonPressed)
+				if(AccuracyDiscription.easyMetal == true)
 				easyGold=true;
 				
-				if(AccuracyDiscription.hardMetal==hardButtonPressed)
+				if(AccuracyDiscription.hardMetal == true)
 				hardGold=true;
 		}
 		else 

@@ -32,8 +32,7 @@ public class TouchDown12 : MonoBehaviour
 		
 		// Compares against true, so the barrier opens and the touchdown object appears once the
 		// tackle flag is set.
-		bool success = true;
-		if(TacklePlayerflagL16.sacked == success){
+		if(TacklePlayerflagL16.sacked == true){
 			baracade.enabled = false;
 			// The touchdown zone is activated only after the sack, so this trigger cannot fire
 			// before that.

@@ -31,8 +31,7 @@ public class TouchDown7 : MonoBehaviour
 	public virtual void  Update (){
 		// All three tackle flags must be true at once; only then is the barrier's collider
 		// disabled, and it stays disabled.
-		bool success = true;
-		if(TacklePlayerflag1.sacked == success && TacklePlayerflag2.sacked == success && TacklePlayerflag3.sacked == success)
+		if(TacklePlayerflag1.sacked == true && TacklePlayerflag2.sacked == true && TacklePlayerflag3.sacked == true)
 		baracade.enabled = false;
 	}
 	

@@ -41,8 +41,7 @@ public class TouchDown9 : MonoBehaviour
 	/// object is shown, and nothing here turns them back.
 	/// </summary>
 	public void Update(){
-		Boolean win = true;
-		if(TacklePlayerflagL14.sacked == win && ThroughRingScore.score >= 10){
+		if(TacklePlayerflagL14.sacked == true && ThroughRingScore.score >= 10){
 			baracade.enabled = false;
 			touchdown.active = true;
 		}
