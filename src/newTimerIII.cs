@@ -20,15 +20,15 @@ public class newTimerIII : MonoBehaviour{
     StartCoroutine_Auto (stopTime());
     }
     
-    static public string outReadableTime (float fl_time_fp) {
+    static public string outReadableTime (float time) {
       int minutes;
       int seconds;
-      int int_time;
+      int totalSeconds;
       string timeString;
       
-      int_time = (int)(fl_time_fp);
-      minutes = int_time / 60;
-      seconds = int_time % 60;
+      totalSeconds = (int)time;
+      minutes = totalSeconds / 60;
+      seconds = totalSeconds % 60;
       timeString = minutes + ":";
       if (seconds > 9)
          timeString = timeString + seconds;
@@ -46,7 +46,7 @@ public IEnumerator stopTime (){
          }
          
          if ( roundTime <= 1 ){
-            timerText.GetComponent<GUIText>().enabled = false;
+            timerText.enabled = false;
             // The round is over: Update stops here, so one wait and one load follow.
             enabled = false;
             yield return new WaitForSeconds (2);
