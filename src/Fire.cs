@@ -69,10 +69,10 @@ public void Update ()
 			// The held ball has gravity enabled only when it is released.
 			holdBullet.useGravity = true;		
 			holdBullet.velocity = transform.TransformDirection (-xVel * speed, -yVel * speed,0); 
-			StartCoroutine(MakeArrow(pos));
+			StartCoroutine(MakeBall(pos));
 			
-			 StartCoroutine (DestroyArrow (holdBullet));
-			// Blocks further shots until MakeArrow re-arms after one second.
+			 StartCoroutine (DestroyBall (holdBullet));
+			// Blocks further shots until MakeBall re-arms after one second.
 			canControl = false;	
 			
 		}
@@ -81,7 +81,7 @@ public void Update ()
 
 
 
-public IEnumerator MakeArrow(Transform pos)
+public IEnumerator MakeBall(Transform pos)
         {
 
        yield return new WaitForSeconds(1);
@@ -107,9 +107,9 @@ public IEnumerator MakeArrow(Transform pos)
        
         } 
 
-    public IEnumerator DestroyArrow(Rigidbody Arrow)
+    public IEnumerator DestroyBall(Rigidbody ball)
         {
        yield return new WaitForSeconds(destroyTime);
-       Destroy (Arrow.gameObject);
+       Destroy (ball.gameObject);
         }
 }

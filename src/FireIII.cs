@@ -58,10 +58,10 @@ public void Update ()
 			
 			holdBullet.useGravity = true;		
 			holdBullet.velocity = transform.TransformDirection (-xVel * speed, -yVel * speed,0); 
-			StartCoroutine(MakeArrow(pos));
+			StartCoroutine(MakeBall(pos));
 			
-			 StartCoroutine (DestroyArrow (holdBullet));
-			// Blocks further shots until MakeArrow re-arms after one second.
+			 StartCoroutine (DestroyBall (holdBullet));
+			// Blocks further shots until MakeBall re-arms after one second.
 			canControl = false;	
 			
 		}
@@ -70,7 +70,7 @@ public void Update ()
 
 
 
-public IEnumerator MakeArrow(Transform pos)
+public IEnumerator MakeBall(Transform pos)
         {
 
        yield return new WaitForSeconds(1);
@@ -81,9 +81,9 @@ public IEnumerator MakeArrow(Transform pos)
 
         } 
 
-    public IEnumerator DestroyArrow(Rigidbody Arrow)
+    public IEnumerator DestroyBall(Rigidbody ball)
         {
        yield return new WaitForSeconds(destroyTime);
-       Destroy (Arrow.gameObject);
+       Destroy (ball.gameObject);
         }
 }

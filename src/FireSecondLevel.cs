@@ -61,10 +61,10 @@ public void Update ()
 			
 			holdBullet.useGravity = true;		
 			holdBullet.velocity = transform.TransformDirection (-xVel * speed, -yVel * speed,0); 
-			StartCoroutine(MakeArrow(pos));
+			StartCoroutine(MakeBall(pos));
 			
-			 StartCoroutine (DestroyArrow (holdBullet));
-			// Blocks further shots until MakeArrow re-arms.
+			 StartCoroutine (DestroyBall (holdBullet));
+			// Blocks further shots until MakeBall re-arms.
 			canControl = false;	
 			
 		}
@@ -73,7 +73,7 @@ public void Update ()
 
 
 
-public IEnumerator MakeArrow(Transform pos)
+public IEnumerator MakeBall(Transform pos)
         {
 
        yield return new WaitForSeconds(1);
@@ -100,9 +100,9 @@ public IEnumerator MakeArrow(Transform pos)
        
         } 
 
-    public IEnumerator DestroyArrow(Rigidbody Arrow)
+    public IEnumerator DestroyBall(Rigidbody ball)
         {
        yield return new WaitForSeconds(destroyTime);
-       Destroy (Arrow.gameObject);
+       Destroy (ball.gameObject);
         }
 }

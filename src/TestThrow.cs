@@ -32,8 +32,7 @@ public class TestThrow : MonoBehaviour
 	
 	public TestThrow()
 	{
-		float numberShoot = 50.0f;
-		amount = (int)numberShoot;
+		amount = 50;
 		
 		destroyTime = 3;
 		canControl = true;
@@ -74,16 +73,16 @@ public class TestThrow : MonoBehaviour
 			// world space by this transform.
 			holdBullet.velocity = transform.TransformDirection(-xVel*speed,-yVel*speed,0);
 			
-			StartCoroutine(MakeArrow (pos));
-			StartCoroutine(DestroyArrow(holdBullet));
+			StartCoroutine(MakeBall (pos));
+			StartCoroutine(DestroyBall(holdBullet));
 			
-			// Further throws are blocked until MakeArrow spawns the next ball one second later.
+			// Further throws are blocked until MakeBall spawns the next ball one second later.
 			canControl = false;
 		}
 	}	
 	
 	
-	public virtual IEnumerator MakeArrow (Transform pos)
+	public virtual IEnumerator MakeBall (Transform pos)
 	{
 		yield return new WaitForSeconds(1);
 		holdBullet = (Rigidbody)Instantiate(bullet, pos.transform.position, pos.transform.rotation);
@@ -103,11 +102,11 @@ public class TestThrow : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator DestroyArrow (Rigidbody Arrow)
+	public virtual IEnumerator DestroyBall (Rigidbody ball)
 	{
 
 	// Each thrown ball is destroyed destroyTime seconds after release, 3 by default.
 	yield return new WaitForSeconds(destroyTime);
-	Destroy(Arrow.gameObject);
+	Destroy(ball.gameObject);
 	}
 }
