@@ -101,9 +101,6 @@ public class AnimationTest : MonoBehaviour
 
 public void Update ()
 {
-	bool checkHurdle2;
-	checkHurdle2 = true;
-
 	// Starts a new timer on every frame that B is not held.
 	if(!CFInput.GetKey(KeyCode.B))
 		StartCoroutine(BoostTimer());
@@ -111,8 +108,7 @@ public void Update ()
 	if(!isReady)
 		playerObject.animation.CrossFade("Idle");
 	
-	// checkHurdle2 is always true, so this only tests isReady.
-	if(isReady == checkHurdle2)
+	if(isReady == true)
 	{
 		if(CFInput.GetAxis("Vertical") != 0 || CFInput.GetAxis ("Horizontal") != 0)
 		{
@@ -218,7 +214,7 @@ public void Update ()
         {  
         	// Plays Hurdle only for a held, motionless touch on the hurdle button while airborne
         	// in the obstacles challenge.
-        	if(hurdleButton.HitTest(touch.position) && !grounded.isGrounded && ChallengeSelect.ObsticlesChallenge == checkHurdle2)
+        	if(hurdleButton.HitTest(touch.position) && !grounded.isGrounded && ChallengeSelect.ObsticlesChallenge == true)
             playerObject.animation.Play("Hurdle");            
         }
 
@@ -302,19 +298,19 @@ public void Update ()
 
 
 		// The breathing object is destroyed once a touchdown or any sack flag is set.
-		if(TouchDown1.isTouchDown == checkHurdle2)
+		if(TouchDown1.isTouchDown == true)
 		{
 			Destroy(breathingSound);
 		}
-		if(TacklePlayerBehind.sacked == checkHurdle2)
+		if(TacklePlayerBehind.sacked == true)
 		{
 			Destroy(breathingSound);
 		}
-		if(TackleTruckPlayer.sacked == checkHurdle2)
+		if(TackleTruckPlayer.sacked == true)
 		{
 			Destroy(breathingSound);
 		}
-		if(cm.sacked == checkHurdle2)
+		if(cm.sacked == true)
 		{
 			Destroy(breathingSound);
 		}
@@ -326,9 +322,6 @@ public void Update ()
 public virtual void Leap ()
 {
 	 
-	bool checkHurdle3;
-	checkHurdle3 = true;
-
 	if(Input.touchCount > 0)
 	{
 		touch = Input.GetTouch(0);
@@ -341,7 +334,7 @@ public virtual void Leap ()
 		if(hurdleButton.HitTest(touch.position))
 		canHurdle = true;
 
-				if(!grounded.isGrounded && ChallengeSelect.ObsticlesChallenge == checkHurdle3 && canHurdle)
+				if(!grounded.isGrounded && ChallengeSelect.ObsticlesChallenge == true && canHurdle)
 			playerObject.animation.Play("Hurdle");  
 	}
 

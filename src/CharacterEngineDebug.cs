@@ -37,7 +37,6 @@ public class CharacterEngineDebug : MonoBehaviour
 
   public virtual void Update()
   {
-    const bool isUsingJumpButton = true;
     if (AnimationTest.isReady)
     {
       var directionVector = new Vector3(0, 0, CFInput.GetAxis("Vertical"));
@@ -55,7 +54,7 @@ public class CharacterEngineDebug : MonoBehaviour
       motor.inputMoveDirection = transform.rotation * directionVector;
 
       // The jump key counts only while this challenge flag is true.
-      if (ChallengeSelect.ObsticlesChallenge == isUsingJumpButton)
+      if (ChallengeSelect.ObsticlesChallenge == true)
       {
         motor.inputJump = CFInput.GetKey(KeyCode.Space);
       }

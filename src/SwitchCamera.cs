@@ -79,8 +79,6 @@ public class SwitchCamera : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool r = true;
-        
         // Scales the GUI from the 480 by 320 design size to the current screen; on a 960 by 640
         // screen the factor is 2 on both axes.
         scale.x = Screen.width / originalWidth;
@@ -95,7 +93,7 @@ public class SwitchCamera : MonoBehaviour
 
 //--------------------------------------------------------------FPS & Normal Camera Toggle
             if (GUI.Button(new Rect(20, 45, 100, 50), "SWITCH VIEW"))//IF THE BUTTON IS CLICKED
-           if (toggleCamera != true && toggleFirstPersonCamera != true && regCamera==r)
+           if (toggleCamera != true && toggleFirstPersonCamera != true && regCamera==true)
 	        {
                 regCamera = false;
 	            upTopCamera.enabled = false;
@@ -108,7 +106,7 @@ public class SwitchCamera : MonoBehaviour
 		        FPCameraSwitch = false;
 	   
 	         }
-	         else if(toggleCamera == r && toggleFirstPersonCamera != true) 
+	         else if(toggleCamera == true && toggleFirstPersonCamera != true) 
 	         {
                 upTopCamera.enabled = true;
 		        regularCamera.enabled = false;
@@ -126,7 +124,7 @@ public class SwitchCamera : MonoBehaviour
                 if(ChallengeSelect.ObsticlesChallenge||ChallengeSelect.catchTheRunningback)
 		            regCamera = true;
 		     }
-		     else if(toggleCamera != true && toggleFirstPersonCamera == r && ChallengeSelect.runTheBallselected == true)
+		     else if(toggleCamera != true && toggleFirstPersonCamera == true && ChallengeSelect.runTheBallselected == true)
 		         {
 	                upTopCamera.enabled = false;
 		            regularCamera.enabled = false;
@@ -147,8 +145,6 @@ public class SwitchCamera : MonoBehaviour
 
     public virtual void Update()
     {
-        bool a = true;
-        float r = 1.5f;
 
      //-------------------------------------------------------------------------------    
         jukeLeft();
@@ -167,7 +163,7 @@ public class SwitchCamera : MonoBehaviour
 		     switchToPlayer.enabled = true;
 		     FPCameraSwitch = false;
 	         }
-	         else if( Input.GetKeyUp("c") && toggleCamera == a && toggleFirstPersonCamera != true)
+	         else if( Input.GetKeyUp("c") && toggleCamera == true && toggleFirstPersonCamera != true)
 	         {
               upTopCamera.enabled = true;
 		      regularCamera.enabled = false;
@@ -178,7 +174,7 @@ public class SwitchCamera : MonoBehaviour
 		      switchToPlayer.enabled = true;
 		      FPCameraSwitch = false;
 		     }
-		     else if(  Input.GetKeyUp("c") && toggleCamera != true && toggleFirstPersonCamera == a &&ChallengeSelect.runTheBallselected == true)
+		     else if(  Input.GetKeyUp("c") && toggleCamera != true && toggleFirstPersonCamera == true &&ChallengeSelect.runTheBallselected == true)
 		         {
 	              upTopCamera.enabled = false;
 		          regularCamera.enabled = false;
@@ -214,9 +210,8 @@ public class SwitchCamera : MonoBehaviour
      }
      
         
-        // spinTime is passed in but SpinRightKeyboard never reads it, so the 1.5 truncated to 1
-        // has no effect.
-        SpinRightKeyboard((int)r);
+        // spinTime is passed in but SpinRightKeyboard never reads it.
+        SpinRightKeyboard(1);
         SpinLeftKeyboard();
             
 	//------------touch controls-------------
