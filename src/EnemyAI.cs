@@ -15,7 +15,7 @@ public class EnemyAI : MonoBehaviour
 	public GameObject footballPlayer;
 	private GameObject footballPlayerDist;
 	
-	private GameObject starZombiePlayer;
+	private GameObject runner;
 	public GameObject wakeUpZombie;
 	public GameObject findMainPlayer;
 	public float idleTime=1.6f;
@@ -65,7 +65,7 @@ public class EnemyAI : MonoBehaviour
 		rotateSpeed=10000;
 		if(Options.isButtonHardPressed)
 			attackSpeed=700;
-		starZombiePlayer=GameObject.Find("NewFBPlayer");
+		runner=GameObject.Find("NewFBPlayer");
 		footballPlayerDist=GameObject.Find("OPPOSINGNewFootballPlayerBlack");
 		findMainPlayer=GameObject.Find("NewFootballPlayer");
 		if (!target) 
@@ -113,7 +113,7 @@ public class EnemyAI : MonoBehaviour
 	/// </summary>
 	public IEnumerator Attack ()
 	{
-		dist=(starZombiePlayer.transform.localPosition-transform.localPosition).magnitude;
+		dist=(runner.transform.localPosition-transform.localPosition).magnitude;
 		// Attacks only when the runner is within 3000 units.
 		if(dist<3000)
 		{
