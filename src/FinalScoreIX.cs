@@ -117,50 +117,48 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		// Always true. Comparing sacked against it is the same as testing that sacked is true.
-		var attackerDidNotScore = true;
 		// Looked up by name. If no object is called ButtonSound, this is null and the button
 		// handlers below will fail when they play the sound.
 		buttonSound = UnityEngine.GameObject.Find("ButtonSound");
 		// The reward needs a sack, no touchdown and time left on the round timer, as the qualify
 		// label in OnGUI does.
-		if (ChooseChallenge3.canRestartWave1 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown && newTimer.roundTime > 1)
+		if (ChooseChallenge3.canRestartWave1 && TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1)
 		{
 			Wallet.wallet += 1000;
 		}
-		if (ChooseChallenge3.canRestartWave2 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown && newTimer.roundTime > 1)
+		if (ChooseChallenge3.canRestartWave2 && TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1)
 		{
 			Wallet.wallet += 1500;
 		}
-		if (ChooseChallenge3.canRestartWave3 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown && newTimer.roundTime > 1)
+		if (ChooseChallenge3.canRestartWave3 && TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1)
 		{
 			Wallet.wallet += 2000;
 		}
-		if (ChooseChallenge3.canRestartWave4 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown && newTimer.roundTime > 1)
+		if (ChooseChallenge3.canRestartWave4 && TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1)
 		{
 			Wallet.wallet += 2500;
 		}
-		if (ChooseChallenge3.canRestartWave5 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown && newTimer.roundTime > 1)
+		if (ChooseChallenge3.canRestartWave5 && TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1)
 		{
 			Wallet.wallet += 3000;
 		}
-		if (ChooseChallenge3.canRestartWave6 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown && newTimer.roundTime > 1)
+		if (ChooseChallenge3.canRestartWave6 && TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1)
 		{
 			Wallet.wallet += 3500;
 		}
-		if (ChooseChallenge3.canRestartWave7 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown && newTimer.roundTime > 1)
+		if (ChooseChallenge3.canRestartWave7 && TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1)
 		{
 			Wallet.wallet += 4000;
 		}
-		if (ChooseChallenge3.canRestartWave8 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown && newTimer.roundTime > 1)
+		if (ChooseChallenge3.canRestartWave8 && TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1)
 		{
 			Wallet.wallet += 4500;
 		}
-		if (ChooseChallenge3.canRestartWave9 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown && newTimer.roundTime > 1)
+		if (ChooseChallenge3.canRestartWave9 && TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1)
 		{
 			Wallet.wallet += 5000;
 		}
-		if (ChooseChallenge3.canRestartWave10 && TacklePlayerII.sacked == attackerDidNotScore && !TouchDown3.istouchdown && newTimer.roundTime > 1)
+		if (ChooseChallenge3.canRestartWave10 && TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1)
 		{
 			Wallet.wallet += 5500;
 		}
@@ -181,9 +179,6 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 	
 	public virtual void OnGUI()
 	{
-		// Always true, like the flag in Start. Each comparison against it just tests that the left
-		// side is true.
-		var attackerDidScore = true;
 		// Skin III must be active before ShowLoading, because that label takes its look from it.
 		UnityEngine.GUI.skin=customSkinIII; // <== the custom skin
 		// Drawn before GUI.matrix is replaced, so the LOADING label uses raw screen pixels and is
@@ -212,7 +207,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 			UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 		}
 		
-		else if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+		else if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 			UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 			if (ChooseChallenge3.canRestartWave1){
 				Level1Complete = 1;
@@ -306,35 +301,35 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		
 		if(ChooseChallenge3.canRestartWave1){
 			
-			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+			if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level1Complete = 1;
 				get1Trophie = 1;
 				// easyMetal is tested first, so hardGold is set only when easyMetal is false. If
 				// both are true, only easyGold is set.
-				if (RunTheBallDescription.easyMetal == attackerDidScore){
+				if (RunTheBallDescription.easyMetal == true){
 					easyGold = true;
 				}
-				else if (RunTheBallDescription.hardMetal == attackerDidScore){
+				else if (RunTheBallDescription.hardMetal == true){
 					hardGold = true;
 				}
 			}
 			// A sack plus a sack by any of the other tacklers also qualifies and grants the same
 			// flags and gold, again only without a touchdown and with time left.
 			if(TacklePlayerII.sacked){
-				if ((cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+				if ((cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level1Complete = 1;
 					get1Trophie = 1;
-					if (RunTheBallDescription.easyMetal == attackerDidScore){
+					if (RunTheBallDescription.easyMetal == true){
 						easyGold = true;
 					}
-					else if (RunTheBallDescription.hardMetal == attackerDidScore){
+					else if (RunTheBallDescription.hardMetal == true){
 						hardGold = true;
 					}
 				}
 			}
-			else if (cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+			else if (cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
@@ -354,7 +349,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 			
 			// Draws at x 300, not at 250 like the other not-qualified labels.
 			if(TacklePlayerII.sacked && TouchDown3.istouchdown){
-				if(cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+				if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}	
 			}
@@ -364,31 +359,31 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		
 		if(ChooseChallenge3.canRestartWave2){
 		
-			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+			if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level2Complete = 1;
 				get2Trophie = 1;
-				if (RunTheBallDescription.easyMetal == attackerDidScore){
+				if (RunTheBallDescription.easyMetal == true){
 					easyGold = true;
 				}
-				else if (RunTheBallDescription.hardMetal == attackerDidScore){
+				else if (RunTheBallDescription.hardMetal == true){
 					hardGold = true;
 				}
 			}
 			if(TacklePlayerII.sacked){
-				if ((cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+				if ((cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level2Complete = 1;
 					get2Trophie = 1;
-					if (RunTheBallDescription.easyMetal == attackerDidScore){
+					if (RunTheBallDescription.easyMetal == true){
 						easyGold = true;
 					}
-					else if (RunTheBallDescription.hardMetal == attackerDidScore){
+					else if (RunTheBallDescription.hardMetal == true){
 						hardGold = true;
 					}
 				}
 			}
-			else if (cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+			else if (cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
@@ -405,7 +400,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 			if(TacklePlayerII.sacked && TouchDown3.istouchdown){
-				if(cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+				if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}	
 			}
@@ -415,31 +410,31 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		
 		if(ChooseChallenge3.canRestartWave3){
 			
-			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+			if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level3Complete = 1;
 				get3Trophie = 1;
-				if (RunTheBallDescription.easyMetal == attackerDidScore){
+				if (RunTheBallDescription.easyMetal == true){
 					easyGold = true;
 				}
-				else if (RunTheBallDescription.hardMetal == attackerDidScore){
+				else if (RunTheBallDescription.hardMetal == true){
 					hardGold = true;
 				}
 			}
 			if(TacklePlayerII.sacked){
-				if ((cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+				if ((cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level3Complete = 1;
 					get3Trophie = 1;
-					if (RunTheBallDescription.easyMetal == attackerDidScore){
+					if (RunTheBallDescription.easyMetal == true){
 						easyGold = true;
 					}
-					else if (RunTheBallDescription.hardMetal == attackerDidScore){
+					else if (RunTheBallDescription.hardMetal == true){
 						hardGold = true;
 					}
 				}
 			}
-			else if (cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+			else if (cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
@@ -456,7 +451,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 			if(TacklePlayerII.sacked && TouchDown3.istouchdown){
-				if(cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+				if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}	
 			}
@@ -466,32 +461,32 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		
 		if(ChooseChallenge3.canRestartWave4){
 			
-			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+			if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level4Complete = 1;
 				get4Trophie = 1;
-				if (RunTheBallDescription.easyMetal == attackerDidScore){
+				if (RunTheBallDescription.easyMetal == true){
 					easyGold = true;
 				}
-				else if (RunTheBallDescription.hardMetal == attackerDidScore){
+				else if (RunTheBallDescription.hardMetal == true){
 					hardGold = true;
 				}
 			}
 			
 			if(TacklePlayerII.sacked){
-				if ((cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+				if ((cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level4Complete = 1;
 					get4Trophie = 1;
-					if (RunTheBallDescription.easyMetal == attackerDidScore){
+					if (RunTheBallDescription.easyMetal == true){
 						easyGold = true;
 					}
-					else if (RunTheBallDescription.hardMetal == attackerDidScore){
+					else if (RunTheBallDescription.hardMetal == true){
 						hardGold = true;
 					}
 				}
 			}
-			else if (cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+			else if (cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
@@ -508,7 +503,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 			if(TacklePlayerII.sacked && TouchDown3.istouchdown){
-				if(cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+				if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}	
 			}
@@ -518,31 +513,31 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		
 		if(ChooseChallenge3.canRestartWave5){
 			
-			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+			if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level5Complete = 1;
 				get5Trophie = 1;
-				if (RunTheBallDescription.easyMetal == attackerDidScore){
+				if (RunTheBallDescription.easyMetal == true){
 					easyGold = true;
 				}
-				else if (RunTheBallDescription.hardMetal == attackerDidScore){
+				else if (RunTheBallDescription.hardMetal == true){
 					hardGold = true;
 				}
 			}
 			if(TacklePlayerII.sacked){
-				if ((cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+				if ((cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level5Complete = 1;
 					get5Trophie = 1;
-					if (RunTheBallDescription.easyMetal == attackerDidScore){
+					if (RunTheBallDescription.easyMetal == true){
 						easyGold = true;
 					}
-					else if (RunTheBallDescription.hardMetal == attackerDidScore){
+					else if (RunTheBallDescription.hardMetal == true){
 						hardGold = true;
 					}
 				}
 			}
-			else if (cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+			else if (cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
@@ -559,7 +554,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 			if(TacklePlayerII.sacked && TouchDown3.istouchdown){
-				if(cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+				if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}	
 			}
@@ -569,31 +564,31 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		
 		if(ChooseChallenge3.canRestartWave6){
 			
-			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+			if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level6Complete = 1;
 				get6Trophie = 1;
-				if (RunTheBallDescription.easyMetal == attackerDidScore){
+				if (RunTheBallDescription.easyMetal == true){
 					easyGold = true;
 				}
-				else if (RunTheBallDescription.hardMetal == attackerDidScore){
+				else if (RunTheBallDescription.hardMetal == true){
 					hardGold = true;
 				}
 			}
 			if(TacklePlayerII.sacked){
-				if ((cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+				if ((cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level6Complete = 1;
 					get6Trophie = 1;
-					if (RunTheBallDescription.easyMetal == attackerDidScore){
+					if (RunTheBallDescription.easyMetal == true){
 						easyGold = true;
 					}
-					else if (RunTheBallDescription.hardMetal == attackerDidScore){
+					else if (RunTheBallDescription.hardMetal == true){
 						hardGold = true;
 					}
 				}
 			}
-			else if (cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+			else if (cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
@@ -610,7 +605,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 			if(TacklePlayerII.sacked && TouchDown3.istouchdown){
-				if(cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+				if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}	
 			}
@@ -620,31 +615,31 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		
 		if(ChooseChallenge3.canRestartWave7){
 			
-			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+			if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level7Complete = 1;
 				get7Trophie = 1;
-				if (RunTheBallDescription.easyMetal == attackerDidScore){
+				if (RunTheBallDescription.easyMetal == true){
 					easyGold = true;
 				}
-				else if (RunTheBallDescription.hardMetal == attackerDidScore){
+				else if (RunTheBallDescription.hardMetal == true){
 					hardGold = true;
 				}
 			}
 			if(TacklePlayerII.sacked){
-				if ((cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+				if ((cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level7Complete = 1;
 					get7Trophie = 1;
-					if (RunTheBallDescription.easyMetal == attackerDidScore){
+					if (RunTheBallDescription.easyMetal == true){
 						easyGold = true;
 					}
-					else if (RunTheBallDescription.hardMetal == attackerDidScore){
+					else if (RunTheBallDescription.hardMetal == true){
 						hardGold = true;
 					}
 				}
 			}
-			else if (cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+			else if (cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
@@ -661,7 +656,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 			if(TacklePlayerII.sacked && TouchDown3.istouchdown){
-				if(cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+				if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}	
 			}
@@ -671,31 +666,31 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		
 		if(ChooseChallenge3.canRestartWave8){
 			
-			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+			if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level8Complete = 1;
 				get8Trophie = 1;
-				if (RunTheBallDescription.easyMetal == attackerDidScore){
+				if (RunTheBallDescription.easyMetal == true){
 					easyGold = true;
 				}
-				else if (RunTheBallDescription.hardMetal == attackerDidScore){
+				else if (RunTheBallDescription.hardMetal == true){
 					hardGold = true;
 				}
 			}
 			if(TacklePlayerII.sacked){
-				if ((cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+				if ((cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level8Complete = 1;
 					get8Trophie = 1;
-					if (RunTheBallDescription.easyMetal == attackerDidScore){
+					if (RunTheBallDescription.easyMetal == true){
 						easyGold = true;
 					}
-					else if (RunTheBallDescription.hardMetal == attackerDidScore){
+					else if (RunTheBallDescription.hardMetal == true){
 						hardGold = true;
 					}
 				}
 			}
-			else if (cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+			else if (cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
@@ -712,7 +707,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 			if(TacklePlayerII.sacked && TouchDown3.istouchdown){
-				if(cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+				if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}	
 			}
@@ -723,31 +718,31 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		
 		if(ChooseChallenge3.canRestartWave9){
 			
-			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+			if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level9Complete = 1;
 				get9Trophie = 1;
-				if (RunTheBallDescription.easyMetal == attackerDidScore){
+				if (RunTheBallDescription.easyMetal == true){
 					easyGold = true;
 				}
-				else if (RunTheBallDescription.hardMetal == attackerDidScore){
+				else if (RunTheBallDescription.hardMetal == true){
 					hardGold = true;
 				}
 			}
 			if(TacklePlayerII.sacked){
-				if ((cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+				if ((cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level9Complete = 1;
 					get9Trophie = 1;
-					if (RunTheBallDescription.easyMetal == attackerDidScore){
+					if (RunTheBallDescription.easyMetal == true){
 						easyGold = true;
 					}
-					else if (RunTheBallDescription.hardMetal == attackerDidScore){
+					else if (RunTheBallDescription.hardMetal == true){
 						hardGold = true;
 					}
 				}
 			}
-			else if (cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+			else if (cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
@@ -764,7 +759,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 			if(TacklePlayerII.sacked && TouchDown3.istouchdown){
-				if(cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+				if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}	
 			}
@@ -775,31 +770,31 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		
 		if(ChooseChallenge3.canRestartWave10){
 			
-			if (TacklePlayerII.sacked == attackerDidScore && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+			if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level10Complete = 1;
 				get10Trophie = 1;
-				if (RunTheBallDescription.easyMetal == attackerDidScore){
+				if (RunTheBallDescription.easyMetal == true){
 					easyGold = true;
 				}
-				else if (RunTheBallDescription.hardMetal == attackerDidScore){
+				else if (RunTheBallDescription.hardMetal == true){
 					hardGold = true;
 				}
 			}
 			if(TacklePlayerII.sacked){
-				if ((cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
+				if ((cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level10Complete = 1;
 					get10Trophie = 1;
-					if (RunTheBallDescription.easyMetal == attackerDidScore){
+					if (RunTheBallDescription.easyMetal == true){
 						easyGold = true;
 					}
-					else if (RunTheBallDescription.hardMetal == attackerDidScore){
+					else if (RunTheBallDescription.hardMetal == true){
 						hardGold = true;
 					}
 				}
 			}
-			else if (cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+			else if (cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
@@ -816,7 +811,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 			if(TacklePlayerII.sacked && TouchDown3.istouchdown){
-				if(cm.sacked == attackerDidScore || TackleTruckPlayer.sacked == attackerDidScore || TacklePlayerBehind.sacked == attackerDidScore){
+				if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}	
 			}

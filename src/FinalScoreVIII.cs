@@ -72,9 +72,6 @@ public class FinalScoreVIII : MonoBehaviour
 	}
 
 	public virtual void  OnGUI (){
-		// Always true. Every "== wasTouchDown" test below therefore means "== true", and assigning
-		// it means setting true.
-		bool wasTouchDown = true;
 		// The loading label is drawn under this skin and before the scale matrix is set, so its
 		// rectangle is in raw screen pixels.
 		GUI.skin = customSkinIII;
@@ -104,7 +101,7 @@ public class FinalScoreVIII : MonoBehaviour
 		{
 			GUI.Label( new Rect(250 ,150 , 500, 500),"YOU DID NOT QUALIFY!!! ");
 		}
-		else if (TouchDown1.isTouchDown == wasTouchDown && newTimer.roundTime > 1)
+		else if (TouchDown1.isTouchDown == true && newTimer.roundTime > 1)
 		{
 			GUI.Label( new Rect(300 ,150 , 500, 500),"YOU QUALIFIED!!! ");
 			// Each wave flag independently marks its level and trophy as earned. Values are only
@@ -209,7 +206,7 @@ public class FinalScoreVIII : MonoBehaviour
 		// times per frame, but these assignments only write constants, so repeating them is
 		// harmless.
 		if (ChooseChallenge.canRestartWave1){
-		if (TouchDown1.isTouchDown == wasTouchDown )
+		if (TouchDown1.isTouchDown == true )
 		{
 			GUI.Label( new Rect(300 ,150 , 500, 500),"YOU QUALIFIED!!! ");
 			Level1Complete = 1;
@@ -242,17 +239,15 @@ public class FinalScoreVIII : MonoBehaviour
 		// Waves 2 to 10 follow the same pattern as wave 1, writing to their own LevelNComplete and
 		// getNTrophie fields.
 		if (ChooseChallenge.canRestartWave2){
-		if (TouchDown1.isTouchDown == wasTouchDown )
+		if (TouchDown1.isTouchDown == true )
 		{
 			GUI.Label( new Rect(300 ,150 , 500, 500),"YOU QUALIFIED!!! ");
 			Level2Complete = 1;
 			get2Trophie = 1;
-			// Comparing against wasTouchDown here is the same as the "== true" test used for wave
-			// 1.
-			if(RunTheBallDescription.easyMetal == wasTouchDown)
-				easyGold = wasTouchDown;
-			else if(RunTheBallDescription.hardMetal == wasTouchDown)
-				hardGold = wasTouchDown;
+			if(RunTheBallDescription.easyMetal == true)
+				easyGold = true;
+			else if(RunTheBallDescription.hardMetal == true)
+				hardGold = true;
 		}
 		if(TouchDown1.isTouchDown)
 		{
@@ -261,25 +256,25 @@ public class FinalScoreVIII : MonoBehaviour
 				GUI.Label( new Rect(300 ,150 , 500, 500),"YOU QUALIFIED!!! ");
 				Level2Complete = 1;
 				get2Trophie = 1;
-				if(RunTheBallDescription.easyMetal == wasTouchDown)
-					easyGold = wasTouchDown;
-				else if(RunTheBallDescription.hardMetal == wasTouchDown)
-					hardGold = wasTouchDown;
+				if(RunTheBallDescription.easyMetal == true)
+					easyGold = true;
+				else if(RunTheBallDescription.hardMetal == true)
+					hardGold = true;
 			}
 		}else if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 			GUI.Label( new Rect(250 ,150 , 500, 500),"YOU DID NOT QUALIFY!!! ");
 		}
 		}
 		if (ChooseChallenge.canRestartWave3){
-		if (TouchDown1.isTouchDown == wasTouchDown )
+		if (TouchDown1.isTouchDown == true )
 		{
 			Level3Complete = 1;
 			get3Trophie = 1;
 			GUI.Label( new Rect(300 ,150 , 500, 500),"YOU QUALIFIED!!! ");
-			if(RunTheBallDescription.easyMetal == wasTouchDown)
-				easyGold = wasTouchDown;
-			else if(RunTheBallDescription.hardMetal == wasTouchDown)
-				hardGold = wasTouchDown;
+			if(RunTheBallDescription.easyMetal == true)
+				easyGold = true;
+			else if(RunTheBallDescription.hardMetal == true)
+				hardGold = true;
 		}
 		if(TouchDown1.isTouchDown)
 		{
@@ -288,25 +283,25 @@ public class FinalScoreVIII : MonoBehaviour
 				Level3Complete = 1;
 				get3Trophie = 1;
 				GUI.Label( new Rect(300 ,150 , 500, 500),"YOU QUALIFIED!!! ");
-				if(RunTheBallDescription.easyMetal == wasTouchDown)
-					easyGold = wasTouchDown;
-				else if(RunTheBallDescription.hardMetal == wasTouchDown)
-					hardGold = wasTouchDown;
+				if(RunTheBallDescription.easyMetal == true)
+					easyGold = true;
+				else if(RunTheBallDescription.hardMetal == true)
+					hardGold = true;
 			}
 		}else if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 			GUI.Label( new Rect(250 ,150 , 500, 500),"YOU DID NOT QUALIFY!!! ");
 		}
 		}
 		if (ChooseChallenge.canRestartWave4){
-		if (TouchDown1.isTouchDown == wasTouchDown )
+		if (TouchDown1.isTouchDown == true )
 		{
 			Level4Complete = 1;
 			get4Trophie = 1;
 			GUI.Label( new Rect(300 ,150 , 500, 500),"YOU QUALIFIED!!! ");
-			if(RunTheBallDescription.easyMetal == wasTouchDown)
-				easyGold = wasTouchDown;
-			else if(RunTheBallDescription.hardMetal == wasTouchDown)
-				hardGold = wasTouchDown;
+			if(RunTheBallDescription.easyMetal == true)
+				easyGold = true;
+			else if(RunTheBallDescription.hardMetal == true)
+				hardGold = true;
 		}
 		if(TouchDown1.isTouchDown)
 		{
@@ -318,25 +313,25 @@ public class FinalScoreVIII : MonoBehaviour
 				// This logs trophyTime, which this class never assigns. It shows whatever value
 				// other code stored.
 				Debug.Log(trophyTime);
-				if(RunTheBallDescription.easyMetal == wasTouchDown)
-					easyGold = wasTouchDown;
-				else if(RunTheBallDescription.hardMetal == wasTouchDown)
-					hardGold = wasTouchDown;
+				if(RunTheBallDescription.easyMetal == true)
+					easyGold = true;
+				else if(RunTheBallDescription.hardMetal == true)
+					hardGold = true;
 			}
 		}else if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 			GUI.Label( new Rect(250 ,150 , 500, 500),"YOU DID NOT QUALIFY!!! ");
 		}
 		}
 		if (ChooseChallenge.canRestartWave5){
-		if (TouchDown1.isTouchDown == wasTouchDown )
+		if (TouchDown1.isTouchDown == true )
 		{
 			Level5Complete = 1;
 			get5Trophie = 1;
 			GUI.Label( new Rect(300 ,150 , 500, 500),"YOU QUALIFIED!!! ");
-			if(RunTheBallDescription.easyMetal == wasTouchDown)
-				easyGold = wasTouchDown;
-			else if(RunTheBallDescription.hardMetal == wasTouchDown)
-				hardGold = wasTouchDown;
+			if(RunTheBallDescription.easyMetal == true)
+				easyGold = true;
+			else if(RunTheBallDescription.hardMetal == true)
+				hardGold = true;
 		}
 		if(TouchDown1.isTouchDown)
 		{
@@ -346,25 +341,25 @@ public class FinalScoreVIII : MonoBehaviour
 				get5Trophie = 1;
 				GUI.Label( new Rect(300 ,150 , 500, 500),"YOU QUALIFIED!!! ");
 				Debug.Log(trophyTime);
-				if(RunTheBallDescription.easyMetal == wasTouchDown)
-					easyGold = wasTouchDown;
-				else if(RunTheBallDescription.hardMetal == wasTouchDown)
-					hardGold = wasTouchDown;
+				if(RunTheBallDescription.easyMetal == true)
+					easyGold = true;
+				else if(RunTheBallDescription.hardMetal == true)
+					hardGold = true;
 			}
 		}else if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 			GUI.Label( new Rect(250 ,150 , 500, 500),"YOU DID NOT QUALIFY!!! ");
 		}
 		}
 		if (ChooseChallenge.canRestartWave6){
-		if (TouchDown1.isTouchDown == wasTouchDown )
+		if (TouchDown1.isTouchDown == true )
 		{
 			Level6Complete = 1;
 			get6Trophie = 1;
 			GUI.Label( new Rect(300 ,150 , 500, 500),"YOU QUALIFIED!!! ");
-			if(RunTheBallDescription.easyMetal == wasTouchDown)
-				easyGold = wasTouchDown;
-			else if(RunTheBallDescription.hardMetal == wasTouchDown)
-				hardGold = wasTouchDown;
+			if(RunTheBallDescription.easyMetal == true)
+				easyGold = true;
+			else if(RunTheBallDescription.hardMetal == true)
+				hardGold = true;
 		}
 		if(TouchDown1.isTouchDown)
 		{
@@ -374,25 +369,25 @@ public class FinalScoreVIII : MonoBehaviour
 				get6Trophie = 1;
 				GUI.Label( new Rect(300 ,150 , 500, 500),"YOU QUALIFIED!!! ");
 				Debug.Log(trophyTime);
-				if(RunTheBallDescription.easyMetal == wasTouchDown)
-					easyGold = wasTouchDown;
-				else if(RunTheBallDescription.hardMetal == wasTouchDown)
-					hardGold = wasTouchDown;
+				if(RunTheBallDescription.easyMetal == true)
+					easyGold = true;
+				else if(RunTheBallDescription.hardMetal == true)
+					hardGold = true;
 			}
 		}else if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 			GUI.Label( new Rect(250 ,150 , 500, 500),"YOU DID NOT QUALIFY!!! ");
 		}
 		}
 		if (ChooseChallenge.canRestartWave7){
-		if (TouchDown1.isTouchDown == wasTouchDown )
+		if (TouchDown1.isTouchDown == true )
 		{
 			Level7Complete = 1;
 			get7Trophie = 1;
 			GUI.Label( new Rect(300 ,150 , 500, 500),"YOU QUALIFIED!!! ");
-			if(RunTheBallDescription.easyMetal == wasTouchDown)
-				easyGold = wasTouchDown;
-			else if(RunTheBallDescription.hardMetal == wasTouchDown)
-				hardGold = wasTouchDown;
+			if(RunTheBallDescription.easyMetal == true)
+				easyGold = true;
+			else if(RunTheBallDescription.hardMetal == true)
+				hardGold = true;
 		}
 		if(TouchDown1.isTouchDown)
 		{
@@ -402,25 +397,25 @@ public class FinalScoreVIII : MonoBehaviour
 				get7Trophie = 1;
 				GUI.Label( new Rect(300 ,150 , 500, 500),"YOU QUALIFIED!!! ");
 				Debug.Log(trophyTime);
-				if(RunTheBallDescription.easyMetal == wasTouchDown)
-					easyGold = wasTouchDown;
-				else if(RunTheBallDescription.hardMetal == wasTouchDown)
-					hardGold = wasTouchDown;
+				if(RunTheBallDescription.easyMetal == true)
+					easyGold = true;
+				else if(RunTheBallDescription.hardMetal == true)
+					hardGold = true;
 			}
 		}else if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 			GUI.Label( new Rect(250 ,150 , 500, 500),"YOU DID NOT QUALIFY!!! ");
 		}
 		}
 		if (ChooseChallenge.canRestartWave8){
-		if (TouchDown1.isTouchDown == wasTouchDown )
+		if (TouchDown1.isTouchDown == true )
 		{
 			Level8Complete = 1;
 			get8Trophie = 1;
 			GUI.Label( new Rect(300 ,150 , 500, 500),"YOU QUALIFIED!!! ");
-			if(RunTheBallDescription.easyMetal == wasTouchDown)
-				easyGold = wasTouchDown;
-			else if(RunTheBallDescription.hardMetal == wasTouchDown)
-				hardGold = wasTouchDown;
+			if(RunTheBallDescription.easyMetal == true)
+				easyGold = true;
+			else if(RunTheBallDescription.hardMetal == true)
+				hardGold = true;
 		}
 		if(TouchDown1.isTouchDown)
 		{
@@ -430,25 +425,25 @@ public class FinalScoreVIII : MonoBehaviour
 				get8Trophie = 1;
 				GUI.Label( new Rect(300 ,150 , 500, 500),"YOU QUALIFIED!!! ");
 				Debug.Log(trophyTime);
-				if(RunTheBallDescription.easyMetal == wasTouchDown)
-					easyGold = wasTouchDown;
-				else if(RunTheBallDescription.hardMetal == wasTouchDown)
-					hardGold = wasTouchDown;
+				if(RunTheBallDescription.easyMetal == true)
+					easyGold = true;
+				else if(RunTheBallDescription.hardMetal == true)
+					hardGold = true;
 			}
 		}else if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 			GUI.Label( new Rect(250 ,150 , 500, 500),"YOU DID NOT QUALIFY!!! ");
 		}
 		}
 		if (ChooseChallenge.canRestartWave9){
-		if (TouchDown1.isTouchDown == wasTouchDown )
+		if (TouchDown1.isTouchDown == true )
 		{
 			Level9Complete = 1;
 			get9Trophie = 1;
 			GUI.Label( new Rect(300 ,150 , 500, 500),"YOU QUALIFIED!!! ");
-			if(RunTheBallDescription.easyMetal == wasTouchDown)
-				easyGold = wasTouchDown;
-			else if(RunTheBallDescription.hardMetal == wasTouchDown)
-				hardGold = wasTouchDown;
+			if(RunTheBallDescription.easyMetal == true)
+				easyGold = true;
+			else if(RunTheBallDescription.hardMetal == true)
+				hardGold = true;
 		}
 		if(TouchDown1.isTouchDown)
 		{
@@ -458,25 +453,25 @@ public class FinalScoreVIII : MonoBehaviour
 				get9Trophie = 1;
 				GUI.Label( new Rect(300 ,150 , 500, 500),"YOU QUALIFIED!!! ");
 				Debug.Log(trophyTime);
-				if(RunTheBallDescription.easyMetal == wasTouchDown)
-					easyGold = wasTouchDown;
-				else if(RunTheBallDescription.hardMetal == wasTouchDown)
-					hardGold = wasTouchDown;
+				if(RunTheBallDescription.easyMetal == true)
+					easyGold = true;
+				else if(RunTheBallDescription.hardMetal == true)
+					hardGold = true;
 			}
 		}else if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 			GUI.Label( new Rect(250 ,150 , 500, 500),"YOU DID NOT QUALIFY!!! ");
 		}
 		}
 		if (ChooseChallenge.canRestartWave10){
-		if (TouchDown1.isTouchDown == wasTouchDown )
+		if (TouchDown1.isTouchDown == true )
 		{
 			Level10Complete = 1;
 			get10Trophie = 1;
 			GUI.Label( new Rect(300 ,150 , 500, 500),"YOU QUALIFIED!!! ");
-			if(RunTheBallDescription.easyMetal == wasTouchDown)
-				easyGold = wasTouchDown;
-			else if(RunTheBallDescription.hardMetal == wasTouchDown)
-				hardGold = wasTouchDown;
+			if(RunTheBallDescription.easyMetal == true)
+				easyGold = true;
+			else if(RunTheBallDescription.hardMetal == true)
+				hardGold = true;
 		}
 		if(TouchDown1.isTouchDown)
 		{
@@ -486,10 +481,10 @@ public class FinalScoreVIII : MonoBehaviour
 				get10Trophie = 1;
 				GUI.Label( new Rect(300 ,150 , 500, 500),"YOU QUALIFIED!!! ");
 				Debug.Log(trophyTime);
-				if(RunTheBallDescription.easyMetal == wasTouchDown)
-					easyGold = wasTouchDown;
-				else if(RunTheBallDescription.hardMetal == wasTouchDown)
-					hardGold = wasTouchDown;
+				if(RunTheBallDescription.easyMetal == true)
+					easyGold = true;
+				else if(RunTheBallDescription.hardMetal == true)
+					hardGold = true;
 			}
 		}else if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
 			GUI.Label( new Rect(250 ,150 , 500, 500),"YOU DID NOT QUALIFY!!! ");

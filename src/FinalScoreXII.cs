@@ -111,8 +111,6 @@ public class FinalScoreXII : MonoBehaviour
 	
 	public void OnGUI ()
 	{
-	// Used only as the constant true for comparing the static bool flags below.
-	bool isTouchDown =true;
 	// A wave fails on a trip, a mannequin hit, a sack or the time running out, touchdown or not.
 	bool failed = JumpPlatformCollision.tripped || ManniquinCollideLevel1.score == 1 || TackleTruckPlayer.sacked || TacklePlayerBehind.sacked || newTimer.roundTime <= 1;
 
@@ -156,7 +154,7 @@ public class FinalScoreXII : MonoBehaviour
 					      }
 			      
         
- else if (TouchDown1.isTouchDown == isTouchDown) 
+ else if (TouchDown1.isTouchDown == true) 
 {
 	
 	    
@@ -240,7 +238,7 @@ public class FinalScoreXII : MonoBehaviour
 		if (ChooseChallenge2.canRestartWave1)
 	{
 		
-		if (JumpPlatformCollision.tripped == isTouchDown )
+		if (JumpPlatformCollision.tripped == true )
 	      {
 	      	 GUI.Label (new Rect (250,150,500,500),"YOU DID NOT QUALIFY!!! ");
 	      	 
@@ -252,14 +250,14 @@ public class FinalScoreXII : MonoBehaviour
 	      	 
 	      }
 	      
-	       if (TackleTruckPlayer.sacked == isTouchDown || TacklePlayerBehind.sacked == isTouchDown)
+	       if (TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true)
 	      	 {
 	      	 	GUI.Label (new Rect (250,150,500,500),"YOU DID NOT QUALIFY!!! ");
 	      	  
 	      	  }
 	      	  
 				
-			     if (TouchDown1.isTouchDown == isTouchDown && !failed)
+			     if (TouchDown1.isTouchDown == true && !failed)
 			     	  {
 			     	  	 Level1Complete =1;
 			     	  	 
@@ -269,13 +267,13 @@ public class FinalScoreXII : MonoBehaviour
 			     	  	 
 			     	 // easyMetal is checked first, so when both medal flags are true only easyGold
 			     	 // is set.
-			     	 if (RunTheBallDescription.easyMetal == isTouchDown)
+			     	 if (RunTheBallDescription.easyMetal == true)
 			     	 {
 			     	 	
 			     	 	 easyGold =true;
 			     	 }
 			     	 	
-			     	  else if (RunTheBallDescription.hardMetal ==isTouchDown ) 
+			     	  else if (RunTheBallDescription.hardMetal == true ) 
 			     	  {
 			     	  	   hardGold = true;
 			     	  }
@@ -285,7 +283,7 @@ public class FinalScoreXII : MonoBehaviour
 		      
 		       // Draws the fail label a second time over the one above; the touchdown branch has
 		       // not qualified then.
-		       if (JumpPlatformCollision.tripped == isTouchDown || ManniquinCollideLevel1.score == 1)
+		       if (JumpPlatformCollision.tripped == true || ManniquinCollideLevel1.score == 1)
 	      {
 	      	 GUI.Label (new Rect (250,150,500,500),"YOU DID NOT QUALIFY!!! ");
 	      	 
@@ -299,7 +297,7 @@ public class FinalScoreXII : MonoBehaviour
 	if (ChooseChallenge2.canRestartWave2)
 	{
 		
-		if (JumpPlatformCollision.tripped == isTouchDown )
+		if (JumpPlatformCollision.tripped == true )
 	      {
 	      	 GUI.Label (new Rect (250,150,500,500),"YOU DID NOT QUALIFY!!! ");
 	      	 
@@ -311,14 +309,14 @@ public class FinalScoreXII : MonoBehaviour
 	      	 
 	      }
 	      
-	       if (TackleTruckPlayer.sacked == isTouchDown || TacklePlayerBehind.sacked == isTouchDown)
+	       if (TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true)
 	      	 {
 	      	 	GUI.Label (new Rect (250,150,500,500),"YOU DID NOT QUALIFY!!! ");
 	      	  
 	      	  }
 	      	  
 				
-			     if (TouchDown1.isTouchDown == isTouchDown && !failed)
+			     if (TouchDown1.isTouchDown == true && !failed)
 			     	  {
 			     	  	 Level2Complete =1;
 			     	  	 
@@ -326,13 +324,13 @@ public class FinalScoreXII : MonoBehaviour
 			     	  	 
 			     	 GUI.Label (new Rect (250,150,500,500),"YOU  QUALIFIED!!! ");
 			     	  	 
-			     	 if (RunTheBallDescription.easyMetal == isTouchDown)
+			     	 if (RunTheBallDescription.easyMetal == true)
 			     	 {
 			     	 	
 			     	 	 easyGold =true;
 			     	 }
 			     	 	
-			     	  else if (RunTheBallDescription.hardMetal ==isTouchDown ) 
+			     	  else if (RunTheBallDescription.hardMetal == true ) 
 			     	  {
 			     	  	   hardGold = true;
 			     	  }
@@ -340,7 +338,7 @@ public class FinalScoreXII : MonoBehaviour
 			     	  }
 
 		      
-		       if (JumpPlatformCollision.tripped == isTouchDown || ManniquinCollideLevel1.score == 1)
+		       if (JumpPlatformCollision.tripped == true || ManniquinCollideLevel1.score == 1)
 	      {
 	      	 GUI.Label (new Rect (250,150,500,500),"YOU DID NOT QUALIFY!!! ");
 	      	 
@@ -355,21 +353,21 @@ public class FinalScoreXII : MonoBehaviour
 	if (ChooseChallenge2.canRestartWave3)
 	{
 		
-		if (JumpPlatformCollision.tripped == isTouchDown )
+		if (JumpPlatformCollision.tripped == true )
 	      {
 	      	 GUI.Label (new Rect (250,150,500,500),"YOU DID NOT QUALIFY!!! ");
 	      	 
 	      }
 	      
 	      
-	       if (TackleTruckPlayer.sacked == isTouchDown || TacklePlayerBehind.sacked == isTouchDown)
+	       if (TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true)
 	      	 {
 	      	 	GUI.Label (new Rect (250,150,500,500),"YOU DID NOT QUALIFY!!! ");
 	      	  
 	      	  }
 	      	  
 				
-			     if (TouchDown1.isTouchDown == isTouchDown && !failed)
+			     if (TouchDown1.isTouchDown == true && !failed)
 			     	  {
 			     	  	 Level3Complete =1;
 			     	  	 
@@ -377,20 +375,20 @@ public class FinalScoreXII : MonoBehaviour
 			     	  	 
 			     	 GUI.Label (new Rect (250,150,500,500),"YOU  QUALIFIED!!! ");
 			     	  	 
-			     	 if (RunTheBallDescription.easyMetal == isTouchDown)
+			     	 if (RunTheBallDescription.easyMetal == true)
 			     	 {
 			     	 	
 			     	 	 easyGold =true;
 			     	 }
 			     	 	
-			     	  else if (RunTheBallDescription.hardMetal ==isTouchDown ) 
+			     	  else if (RunTheBallDescription.hardMetal == true ) 
 			     	  {
 			     	  	   hardGold = true;
 			     	  }
 			     	  
 			     	  }
 			     	  
-			     	  else if (JumpPlatformCollision.tripped == isTouchDown || ManniquinCollideLevel1.score == 1)
+			     	  else if (JumpPlatformCollision.tripped == true || ManniquinCollideLevel1.score == 1)
 	      {
 	      	 GUI.Label (new Rect (250,150,500,500),"YOU DID NOT QUALIFY!!! ");
 	      	 
@@ -404,7 +402,7 @@ public class FinalScoreXII : MonoBehaviour
 	if (ChooseChallenge2.canRestartWave4)
 	{
 		
-		if (JumpPlatformCollision.tripped == isTouchDown )
+		if (JumpPlatformCollision.tripped == true )
 	      {
 	      	 GUI.Label (new Rect (250,150,500,500),"YOU DID NOT QUALIFY!!! ");
 	      	 
@@ -416,20 +414,20 @@ public class FinalScoreXII : MonoBehaviour
 	      	 
 	      }
 	      
-	       if (TackleTruckPlayer.sacked == isTouchDown || TacklePlayerBehind.sacked == isTouchDown)
+	       if (TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true)
 	      	 {
 	      	 	GUI.Label (new Rect (250,150,500,500),"YOU DID NOT QUALIFY!!! ");
 	      	  
 	      	  }
 	      	  
-	      	   if (JumpPlatformCollision.tripped == isTouchDown )
+	      	   if (JumpPlatformCollision.tripped == true )
 	      {
 	      	 GUI.Label (new Rect (250,150,500,500),"YOU DID NOT QUALIFY!!! ");
 	      	 
 	      }
 	      
 				
-			     if (TouchDown1.isTouchDown == isTouchDown && !failed)
+			     if (TouchDown1.isTouchDown == true && !failed)
 			     	  {
 			     	  	 Level4Complete =1;
 			     	  	 
@@ -437,13 +435,13 @@ public class FinalScoreXII : MonoBehaviour
 			     	  	 
 			     	 GUI.Label (new Rect (250,150,500,500),"YOU  QUALIFIED!!! ");
 			     	  	 
-			     	 if (RunTheBallDescription.easyMetal == isTouchDown)
+			     	 if (RunTheBallDescription.easyMetal == true)
 			     	 {
 			     	 	
 			     	 	 easyGold =true;
 			     	 }
 			     	 	
-			     	  else if (RunTheBallDescription.hardMetal ==isTouchDown ) 
+			     	  else if (RunTheBallDescription.hardMetal == true ) 
 			     	  {
 			     	  	   hardGold = true;
 			     	  }
@@ -451,7 +449,7 @@ public class FinalScoreXII : MonoBehaviour
 			     	  }
 
 		      
-		       if (JumpPlatformCollision.tripped == isTouchDown || ManniquinCollideLevel1.score == 1)
+		       if (JumpPlatformCollision.tripped == true || ManniquinCollideLevel1.score == 1)
 	      {
 	      	 GUI.Label (new Rect (250,150,500,500),"YOU DID NOT QUALIFY!!! ");
 	      	 
@@ -464,7 +462,7 @@ public class FinalScoreXII : MonoBehaviour
 	if (ChooseChallenge2.canRestartWave5)
 	{
 		
-		if (JumpPlatformCollision.tripped == isTouchDown )
+		if (JumpPlatformCollision.tripped == true )
 	      {
 	      	 GUI.Label (new Rect (250,150,500,500),"YOU DID NOT QUALIFY!!! ");
 	      	 
@@ -476,20 +474,20 @@ public class FinalScoreXII : MonoBehaviour
 	      	 
 	      }
 	      
-	       if (JumpPlatformCollision.tripped == isTouchDown )
+	       if (JumpPlatformCollision.tripped == true )
 	      {
 	      	 GUI.Label (new Rect (250,150,500,500),"YOU DID NOT QUALIFY!!! ");
 	      	 
 	      }
 	      
-	       if (TackleTruckPlayer.sacked == isTouchDown || TacklePlayerBehind.sacked == isTouchDown)
+	       if (TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true)
 	      	 {
 	      	 	GUI.Label (new Rect (250,150,500,500),"YOU DID NOT QUALIFY!!! ");
 	      	  
 	      	  }
 	      	  
 				
-			     if (TouchDown1.isTouchDown == isTouchDown && !failed)
+			     if (TouchDown1.isTouchDown == true && !failed)
 			     	  {
 			     	  	 Level5Complete =1;
 			     	  	 
@@ -497,20 +495,20 @@ public class FinalScoreXII : MonoBehaviour
 			     	  	 
 			     	 GUI.Label (new Rect (250,150,500,500),"YOU  QUALIFIED!!! ");
 			     	  	 
-			     	 if (RunTheBallDescription.easyMetal == isTouchDown)
+			     	 if (RunTheBallDescription.easyMetal == true)
 			     	 {
 			     	 	
 			     	 	 easyGold =true;
 			     	 }
 			     	 	
-			     	  else if (RunTheBallDescription.hardMetal ==isTouchDown ) 
+			     	  else if (RunTheBallDescription.hardMetal == true ) 
 			     	  {
 			     	  	   hardGold = true;
 			     	  }
 			     	  
 			     	  }
 			     	  
-			     	  if (JumpPlatformCollision.tripped == isTouchDown || ManniquinCollideLevel1.score == 1)
+			     	  if (JumpPlatformCollision.tripped == true || ManniquinCollideLevel1.score == 1)
 	      {
 	      	 GUI.Label (new Rect (250,150,500,500),"YOU DID NOT QUALIFY!!! ");
 	      	 
