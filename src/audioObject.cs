@@ -29,10 +29,8 @@ public class audioObject : MonoBehaviour
 		/// </summary>
 		public void Update(){
 		
-		Boolean onoff = true;
-		
 		//if the auidio is set to false then audio is false
-		if(Options.turnOffon == onoff){
+		if(Options.turnOffon == true){
 			gameObject.audio.enabled = true;
 		} else {
 			gameObject.audio.enabled = false;

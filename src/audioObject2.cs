@@ -15,8 +15,7 @@ public class audioObject2 : MonoBehaviour{
 	void  Update (){
 	
 	// Read every frame, so changing Options.turnOffon mutes or unmutes the source right away.
-	var turnOn = true;
-		if(Options.turnOffon == turnOn){
+		if(Options.turnOffon == true){
 			gameObject.audio.enabled = true;
 	}
 	else
