@@ -531,13 +531,11 @@ public void OnGUI () {
   		      		}
   		      		
 
-  		      		  string price4 = "$5000"; 
-  		      		  string four = "4";
 //Locked level    
 	GUI.skin = customSkin4;
 	// unlock is checked last, so the click registers even when the player cannot afford challenge
 	// 4.
-	if(!buyLevel4RB  && GUI.Button (new Rect (Button3.pos1, Button3.pos2,130,30), price4, customStyle) && unlock)
+	if(!buyLevel4RB  && GUI.Button (new Rect (Button3.pos1, Button3.pos2,130,30), "$5000", customStyle) && unlock)
 	 {
 	 changeSound.audio.Play();
 	 Level4Lock.enabled = false;
@@ -552,7 +550,7 @@ public void OnGUI () {
 		showButton = 3;
 	 
 //A level that the player bought
-if(buyLevel4RB && GUI.Button (new Rect (Button3.pos1, Button3.pos2,130,30), four,customStyle)) 
+if(buyLevel4RB && GUI.Button (new Rect (Button3.pos1, Button3.pos2,130,30), "4",customStyle)) 
        {
        	buttonSound.audio.Play();
   			canRestartWave4 = true;

@@ -356,13 +356,10 @@ public class ChooseChallenge2 : MonoBehaviour
             Application.LoadLevel("Wave3Obsticles");
         }
 		
-		string buttonText = "$5000";
-		string buttonText2 = "4";
-		
 		GUI.skin = customSkin4;
 		GUI.enabled = true;
 		if (buyLevel4OC == false)
-			if (GUI.Button(new Rect(Button3.pos1, Button3.pos2, 130, 30), buttonText, customStyle)) 
+			if (GUI.Button(new Rect(Button3.pos1, Button3.pos2, 130, 30), "$5000", customStyle)) 
 		    	if (unlock == true)
 				{
 					changeSound.audio.Play();
@@ -382,7 +379,7 @@ public class ChooseChallenge2 : MonoBehaviour
 			showButton = 3;
 	
 		if (buyLevel4OC == true)		
-			if (GUI.Button(new Rect(Button3.pos1, Button3.pos2, 130, 30), buttonText2, customStyle)) 
+			if (GUI.Button(new Rect(Button3.pos1, Button3.pos2, 130, 30), "4", customStyle)) 
 			{
 				buttonSound.audio.Play();
 				canRestartWave4 = true;

@@ -615,12 +615,9 @@ public class ChooseChallenge3 : MonoBehaviour
 		//-------------------------------------------------------------------------------
 		GUI.skin = customSkin4;
 		
-		string addFour = "$5000";
-		string convertIntFour = "4";
-		
       	if (buyLevel4TR == false)
       	{
-			if (GUI.Button(new Rect(Button3.pos1,Button3.pos2,130,30),addFour.ToString(),customStyle))
+			if (GUI.Button(new Rect(Button3.pos1,Button3.pos2,130,30),"$5000",customStyle))
 			{
 				
 				// Unlike the other price buttons, this plays the sound before the balance check,
@@ -652,7 +649,7 @@ public class ChooseChallenge3 : MonoBehaviour
 		
       	if (buyLevel4TR == true)
       	{
-			if(GUI.Button(new Rect(Button3.pos1 ,Button3.pos2 ,130 ,30),convertIntFour,customStyle))
+			if(GUI.Button(new Rect(Button3.pos1 ,Button3.pos2 ,130 ,30),"4",customStyle))
 			{
 				
 				buttonSound.audio.Play();
