@@ -25,21 +25,17 @@ public class Upgrades : MonoBehaviour
 	/// </summary>
 	static Upgrades()
 	{
-		float anim1 = 0.7f;
-		float setTackle = 0.8f;
-		float tackleDef = 0.0008f;
-		float setBlitz = 0.5f;
-		RunningSpeedValue = (int)370;
-		RunningSpeedAnim = anim1;
-		AgilityValue = (int)4;
-		AgilityAnim =anim1;
-		StrifeAnim =setTackle;
-		tackleDefenseValue = tackleDef;
-		tackleDefenseAnim = setBlitz;
+		RunningSpeedValue = 370;
+		RunningSpeedAnim = 0.7f;
+		AgilityValue = 4;
+		AgilityAnim = 0.7f;
+		StrifeAnim = 0.8f;
+		tackleDefenseValue = 0.0008f;
+		tackleDefenseAnim = 0.5f;
 		Blitz = true;
 		
-		paddingValue = tackleDef;
-		paddingAnim = setBlitz;
+		paddingValue = 0.0008f;
+		paddingAnim = 0.5f;
 	}
 	
       	public GUITexture RunningSpeedx2;
