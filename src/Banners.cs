@@ -79,7 +79,7 @@ public IEnumerator Start()
 
 	   	// The server must hash the three names in this order with the same secretKey for the hash
 	   	// to match.
-	   	string hash = Md5.Md5Sum(bannerObnolio + bannerPs4.ToString() + bannerBurger.ToString() + secretKey);
+	   	string hash = Md5.Md5Sum(bannerObnolio + bannerPs4 + bannerBurger + secretKey);
 	   	// postURL already ends in "?", so the query begins "?&banner1=".
 	   	string highscore_url = postURL + "&banner1=" + WWW.EscapeURL(bannerObnolio) + "&banner2=" + WWW.EscapeURL(bannerPs4) + "&banner3=" + WWW.EscapeURL(bannerBurger) + "&hash=" + hash;
 	    // Post the URL to the site and create a download object to get the result.

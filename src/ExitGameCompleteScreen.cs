@@ -48,7 +48,7 @@ public class ExitGameCompleteScreen : MonoBehaviour {
 	
 	// Restarted every frame, easing the button toward (180,265) over 3 seconds; Exit copies the
 	// moved position.
-	iTween.MoveTo(exit, (Vector2)new Vector2 (180,265),3f);
+	iTween.MoveTo(exit, new Vector2 (180,265),3f);
 	
 	}
 	

@@ -23,7 +23,7 @@ public class ExitLounge : MonoBehaviour {
 	void Update () {
 		
 		// Restarted every frame, easing the button toward (10,10) over 3 seconds.
-		iTween.MoveTo(exit, (Vector2)new Vector2 (10,10),3f);
+		iTween.MoveTo(exit, new Vector2 (10,10),3f);
 	
 	}
 	

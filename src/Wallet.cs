@@ -35,7 +35,7 @@ public class Wallet : MonoBehaviour
 	public IEnumerator AddToAdsDatabase()
 	{
 		string highscore_url = null;
-		WWW hs_post = new WWW(((string)highscore_url));
+		WWW hs_post = new WWW(highscore_url);
 		yield return hs_post;
 		if (!String.IsNullOrEmpty(hs_post.error))
 		{
