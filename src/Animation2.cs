@@ -2,7 +2,7 @@ using UnityEngine;
 
 
 [System.Serializable]
-public class Animation2 : UnityEngine.MonoBehaviour
+public class Animation2 : MonoBehaviour
 {
 	
 	
