@@ -2,7 +2,7 @@ using UnityEngine;
 
 
 [System.Serializable]
-public class AccuracyDescription : UnityEngine.MonoBehaviour
+public class AccuracyDescription : MonoBehaviour
 {
 	public GUISkin customSkin;
 	public BackBoardAnim speed;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class AccuracyDiscription : UnityEngine.MonoBehaviour
+public class AccuracyDiscription : MonoBehaviour
 {
 	public GUISkin customSkin;
 	public BackBoardAnim speed;

@@ -1,4 +1,5 @@
 using System;
+using UnityEngine;
 
 /// <summary>
 /// Results screen shown after a round. Start pays the coin reward once per scene load. OnGUI runs
@@ -6,22 +7,22 @@ using System;
 /// ever set flags to 1 or true, so repeating them changes nothing.
 /// </summary>
 [Serializable]
-public class FinalScoreIX : UnityEngine.MonoBehaviour
+public class FinalScoreIX : MonoBehaviour
 {
 	/// <summary>
 	/// Skin used only for the LOADING label, which is drawn before the scale matrix is applied.
 	/// </summary>
-	public UnityEngine.GUISkin customSkinIII;
+	public GUISkin customSkinIII;
 	/// <summary>
 	/// Skin for the per-wave result labels. It is set after both buttons are drawn, so the buttons
 	/// never use it.
 	/// </summary>
-	public UnityEngine.GUISkin customSkinII;
+	public GUISkin customSkinII;
 	/// <summary>
 	/// Skin for the top-level qualify label and the two buttons. The buttons also pass their own
 	/// style.
 	/// </summary>
-	public UnityEngine.GUISkin customSkin;
+	public GUISkin customSkin;
 	/// <summary>
 	/// Static, so it outlives this scene and is visible to other scripts. It is set only here,
 	/// never cleared.
@@ -38,10 +39,10 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 	/// </summary>
 	public float originalWidth = 480f;
 	public float originalHeight = 320f;
-	private UnityEngine.Vector3 scale;
-	public UnityEngine.GameObject tryAgain;
-	public UnityEngine.GameObject exit;
-	public UnityEngine.GameObject endLevelTitle;
+	private Vector3 scale;
+	public GameObject tryAgain;
+	public GameObject exit;
+	public GameObject endLevelTitle;
 	/// <summary>
 	/// Not read by any code in this class. Rewards come from the fixed amounts in Start.
 	/// </summary>
@@ -71,7 +72,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 	public static int Level9Complete;
 	[NonSerialized]
 	public static int Level10Complete;
-	private UnityEngine.GameObject buttonSound;
+	private GameObject buttonSound;
 	/// <summary>
 	/// Trophy flags, 0 or 1 per wave. They are summed into trophyTotal each frame.
 	/// </summary>
@@ -119,7 +120,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 	{
 		// Looked up by name. If no object is called ButtonSound, this is null and the button
 		// handlers below will fail when they play the sound.
-		buttonSound = UnityEngine.GameObject.Find("ButtonSound");
+		buttonSound = GameObject.Find("ButtonSound");
 		// The reward needs a sack, no touchdown and time left on the round timer, as the qualify
 		// label in OnGUI does.
 		if (ChooseChallenge3.canRestartWave1 && TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1)
@@ -172,43 +173,43 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		trophyTotal = get1Trophie + get2Trophie + get3Trophie + get4Trophie + get5Trophie + get6Trophie + get7Trophie + get8Trophie + get9Trophie + get10Trophie;
 		// Called every frame with the same target and a 3 second duration. Each call restarts the
 		// tween toward the fixed point.
-		iTween.MoveTo(tryAgain, new UnityEngine.Vector2(300,330), 3f);
-		iTween.MoveTo(exit, new UnityEngine.Vector2(350,400), 3f);
-		iTween.MoveTo(endLevelTitle, new UnityEngine.Vector2(200,100), 3f);
+		iTween.MoveTo(tryAgain, new Vector2(300,330), 3f);
+		iTween.MoveTo(exit, new Vector2(350,400), 3f);
+		iTween.MoveTo(endLevelTitle, new Vector2(200,100), 3f);
 	}
 	
 	public virtual void OnGUI()
 	{
 		// Skin III must be active before ShowLoading, because that label takes its look from it.
-		UnityEngine.GUI.skin=customSkinIII; // <== the custom skin
+		GUI.skin=customSkinIII; // <== the custom skin
 		// Drawn before GUI.matrix is replaced, so the LOADING label uses raw screen pixels and is
 		// not scaled.
 		ShowLoading();
-		UnityEngine.GUI.skin=customSkin; // <== the custom skin
+		GUI.skin=customSkin; // <== the custom skin
 		// The scale is derived from the screen each frame. On a 960x640 screen it is 2 by 2, so a
 		// rectangle at (300,150) appears at (600,300).
-		scale.x = UnityEngine.Screen.width/originalWidth; // calculate hor scale
-		scale.y = UnityEngine.Screen.height/originalHeight; // calculate vert scale
+		scale.x = Screen.width/originalWidth; // calculate hor scale
+		scale.y = Screen.height/originalHeight; // calculate vert scale
 		scale.z = 1;
 		// The original matrix is saved so it can be put back at the end. Any early return added
 		// before the restore would leave later GUI drawn scaled.
-		var svMat = UnityEngine.GUI.matrix; // save current matrix
+		var svMat = GUI.matrix; // save current matrix
 		// substitute matrix - only scale is altered from standard
-		UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS (UnityEngine.Vector3.zero, UnityEngine.Quaternion.identity, scale);
+		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, scale);
 		// Blank label positioned from EndLevelTitle's static coordinates.
-		UnityEngine.GUI.Label(new UnityEngine.Rect(EndLevelTitle.pos1,EndLevelTitle.pos2,500,500),"  ");
+		GUI.Label(new Rect(EndLevelTitle.pos1,EndLevelTitle.pos2,500,500),"  ");
 		// Read into a local but not used further in this method.
 		var playerscore = HitTheManniquin3.score;
-		UnityEngine.GUI.enabled=true;
+		GUI.enabled=true;
 		
 		// A round time of 1 or less means no qualification, whatever the tackle flags say. This
 		// branch takes priority over the qualify branch below.
 		if (newTimer.roundTime <= 1){
-			UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+			GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 		}
 		
 		else if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-			UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+			GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 			if (ChooseChallenge3.canRestartWave1){
 				Level1Complete = 1;
 				get1Trophie = 1;
@@ -253,56 +254,56 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		}
 		// Restarts the wave whose canRestartWave flag is set. Each true flag issues its own
 		// LoadLevel request, checked in order from wave 1 to wave 10.
-		if(UnityEngine.GUI.Button(new UnityEngine.Rect(TryAgain.pos1,TryAgain.pos2,200,50), "TRY AGAIN", customStyle)){
+		if(GUI.Button(new Rect(TryAgain.pos1,TryAgain.pos2,200,50), "TRY AGAIN", customStyle)){
 			// Needs the ButtonSound object from Start, and that object must have an audio
 			// component.
 			buttonSound.audio.Play();
 			if(ChooseChallenge3.canRestartWave1){
-				UnityEngine.Application.LoadLevel("Wave1StopRunningback");
+				Application.LoadLevel("Wave1StopRunningback");
 			}
 			if(ChooseChallenge3.canRestartWave2){
-				UnityEngine.Application.LoadLevel("Wave2StopRunningback");
+				Application.LoadLevel("Wave2StopRunningback");
 			}
 			if(ChooseChallenge3.canRestartWave3){
-				UnityEngine.Application.LoadLevel("Wave3StopRunningback");
+				Application.LoadLevel("Wave3StopRunningback");
 			}
 			if(ChooseChallenge3.canRestartWave4){
-				UnityEngine.Application.LoadLevel("Wave4StopRunningback");
+				Application.LoadLevel("Wave4StopRunningback");
 			}
 			if(ChooseChallenge3.canRestartWave5){
-				UnityEngine.Application.LoadLevel("Wave5StopRunningback");
+				Application.LoadLevel("Wave5StopRunningback");
 			}
 			if(ChooseChallenge3.canRestartWave6){
-				UnityEngine.Application.LoadLevel("Wave6StopRunningback");
+				Application.LoadLevel("Wave6StopRunningback");
 			}
 			if(ChooseChallenge3.canRestartWave7){
-				UnityEngine.Application.LoadLevel("Wave7StopRunningback");
+				Application.LoadLevel("Wave7StopRunningback");
 			}
 			if(ChooseChallenge3.canRestartWave8){
-				UnityEngine.Application.LoadLevel("Wave8StopRunningback");
+				Application.LoadLevel("Wave8StopRunningback");
 			}
 			if(ChooseChallenge3.canRestartWave9){
-				UnityEngine.Application.LoadLevel("Wave9StopRunningback");
+				Application.LoadLevel("Wave9StopRunningback");
 			}
 			if(ChooseChallenge3.canRestartWave10){
-				UnityEngine.Application.LoadLevel("Wave10StopRunningback");
+				Application.LoadLevel("Wave10StopRunningback");
 			}
 		}
 		// Always goes back to the directions scene, whichever wave was played.
-		if(UnityEngine.GUI.Button(new UnityEngine.Rect(Exit.pos1,Exit.pos2,100,50), "EXIT", customStyle2)){
+		if(GUI.Button(new Rect(Exit.pos1,Exit.pos2,100,50), "EXIT", customStyle2)){
 			buttonSound.audio.Play();
-			UnityEngine.Application.LoadLevel("DirectionsScreenStopTheRunningback");
+			Application.LoadLevel("DirectionsScreenStopTheRunningback");
 		}
 
 		// Everything after this, down to the matrix restore, is drawn with skin II.
-		UnityEngine.GUI.skin=customSkinII; // <== the custom skin
+		GUI.skin=customSkinII; // <== the custom skin
 		
 		// Current "win" scenario #1
 		
 		if(ChooseChallenge3.canRestartWave1){
 			
 			if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+				GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level1Complete = 1;
 				get1Trophie = 1;
 				// easyMetal is tested first, so hardGold is set only when easyMetal is false. If
@@ -318,7 +319,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 			// flags and gold, again only without a touchdown and with time left.
 			if(TacklePlayerII.sacked){
 				if ((cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+					GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level1Complete = 1;
 					get1Trophie = 1;
 					if (RunTheBallDescription.easyMetal == true){
@@ -330,27 +331,27 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				}
 			}
 			else if (cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
 			// A touchdown always draws the not-qualified label; the blocks above set no flags then.
 			if(TouchDown3.istouchdown){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
 			if(TacklePlayerII.sacked){
 				if(TouchDown3.istouchdown){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+					GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}
 			}
 			else if (TouchDown3.istouchdown && TacklePlayerII.sacked){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 			
 			// Draws at x 300, not at 250 like the other not-qualified labels.
 			if(TacklePlayerII.sacked && TouchDown3.istouchdown){
 				if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
+					GUI.Label(new Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}	
 			}
 		}
@@ -360,7 +361,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		if(ChooseChallenge3.canRestartWave2){
 		
 			if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+				GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level2Complete = 1;
 				get2Trophie = 1;
 				if (RunTheBallDescription.easyMetal == true){
@@ -372,7 +373,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 			}
 			if(TacklePlayerII.sacked){
 				if ((cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+					GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level2Complete = 1;
 					get2Trophie = 1;
 					if (RunTheBallDescription.easyMetal == true){
@@ -384,24 +385,24 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				}
 			}
 			else if (cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
 			if(TouchDown3.istouchdown){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
 			if(TacklePlayerII.sacked){
 				if(TouchDown3.istouchdown){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+					GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}
 			}
 			else if (TouchDown3.istouchdown && TacklePlayerII.sacked){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 			if(TacklePlayerII.sacked && TouchDown3.istouchdown){
 				if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
+					GUI.Label(new Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}	
 			}
 		}
@@ -411,7 +412,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		if(ChooseChallenge3.canRestartWave3){
 			
 			if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+				GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level3Complete = 1;
 				get3Trophie = 1;
 				if (RunTheBallDescription.easyMetal == true){
@@ -423,7 +424,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 			}
 			if(TacklePlayerII.sacked){
 				if ((cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+					GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level3Complete = 1;
 					get3Trophie = 1;
 					if (RunTheBallDescription.easyMetal == true){
@@ -435,24 +436,24 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				}
 			}
 			else if (cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
 			if(TouchDown3.istouchdown){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
 			if(TacklePlayerII.sacked){
 				if(TouchDown3.istouchdown){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+					GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}
 			}
 			else if (TouchDown3.istouchdown && TacklePlayerII.sacked){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 			if(TacklePlayerII.sacked && TouchDown3.istouchdown){
 				if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
+					GUI.Label(new Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}	
 			}
 		}
@@ -462,7 +463,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		if(ChooseChallenge3.canRestartWave4){
 			
 			if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+				GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level4Complete = 1;
 				get4Trophie = 1;
 				if (RunTheBallDescription.easyMetal == true){
@@ -475,7 +476,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 			
 			if(TacklePlayerII.sacked){
 				if ((cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+					GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level4Complete = 1;
 					get4Trophie = 1;
 					if (RunTheBallDescription.easyMetal == true){
@@ -487,24 +488,24 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				}
 			}
 			else if (cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
 			if(TouchDown3.istouchdown){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
 			if(TacklePlayerII.sacked){
 				if(TouchDown3.istouchdown){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+					GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}
 			}
 			else if (TouchDown3.istouchdown && TacklePlayerII.sacked){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 			if(TacklePlayerII.sacked && TouchDown3.istouchdown){
 				if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
+					GUI.Label(new Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}	
 			}
 		}
@@ -514,7 +515,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		if(ChooseChallenge3.canRestartWave5){
 			
 			if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+				GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level5Complete = 1;
 				get5Trophie = 1;
 				if (RunTheBallDescription.easyMetal == true){
@@ -526,7 +527,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 			}
 			if(TacklePlayerII.sacked){
 				if ((cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+					GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level5Complete = 1;
 					get5Trophie = 1;
 					if (RunTheBallDescription.easyMetal == true){
@@ -538,24 +539,24 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				}
 			}
 			else if (cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
 			if(TouchDown3.istouchdown){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
 			if(TacklePlayerII.sacked){
 				if(TouchDown3.istouchdown){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+					GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}
 			}
 			else if (TouchDown3.istouchdown && TacklePlayerII.sacked){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 			if(TacklePlayerII.sacked && TouchDown3.istouchdown){
 				if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
+					GUI.Label(new Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}	
 			}
 		}
@@ -565,7 +566,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		if(ChooseChallenge3.canRestartWave6){
 			
 			if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+				GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level6Complete = 1;
 				get6Trophie = 1;
 				if (RunTheBallDescription.easyMetal == true){
@@ -577,7 +578,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 			}
 			if(TacklePlayerII.sacked){
 				if ((cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+					GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level6Complete = 1;
 					get6Trophie = 1;
 					if (RunTheBallDescription.easyMetal == true){
@@ -589,24 +590,24 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				}
 			}
 			else if (cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
 			if(TouchDown3.istouchdown){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
 			if(TacklePlayerII.sacked){
 				if(TouchDown3.istouchdown){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+					GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}
 			}
 			else if (TouchDown3.istouchdown && TacklePlayerII.sacked){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 			if(TacklePlayerII.sacked && TouchDown3.istouchdown){
 				if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
+					GUI.Label(new Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}	
 			}
 		}
@@ -616,7 +617,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		if(ChooseChallenge3.canRestartWave7){
 			
 			if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+				GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level7Complete = 1;
 				get7Trophie = 1;
 				if (RunTheBallDescription.easyMetal == true){
@@ -628,7 +629,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 			}
 			if(TacklePlayerII.sacked){
 				if ((cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+					GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level7Complete = 1;
 					get7Trophie = 1;
 					if (RunTheBallDescription.easyMetal == true){
@@ -640,24 +641,24 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				}
 			}
 			else if (cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
 			if(TouchDown3.istouchdown){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
 			if(TacklePlayerII.sacked){
 				if(TouchDown3.istouchdown){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+					GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}
 			}
 			else if (TouchDown3.istouchdown && TacklePlayerII.sacked){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 			if(TacklePlayerII.sacked && TouchDown3.istouchdown){
 				if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
+					GUI.Label(new Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}	
 			}
 		}
@@ -667,7 +668,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		if(ChooseChallenge3.canRestartWave8){
 			
 			if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+				GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level8Complete = 1;
 				get8Trophie = 1;
 				if (RunTheBallDescription.easyMetal == true){
@@ -679,7 +680,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 			}
 			if(TacklePlayerII.sacked){
 				if ((cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+					GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level8Complete = 1;
 					get8Trophie = 1;
 					if (RunTheBallDescription.easyMetal == true){
@@ -691,24 +692,24 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				}
 			}
 			else if (cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
 			if(TouchDown3.istouchdown){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
 			if(TacklePlayerII.sacked){
 				if(TouchDown3.istouchdown){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+					GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}
 			}
 			else if (TouchDown3.istouchdown && TacklePlayerII.sacked){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 			if(TacklePlayerII.sacked && TouchDown3.istouchdown){
 				if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
+					GUI.Label(new Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}	
 			}
 		}
@@ -719,7 +720,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		if(ChooseChallenge3.canRestartWave9){
 			
 			if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+				GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level9Complete = 1;
 				get9Trophie = 1;
 				if (RunTheBallDescription.easyMetal == true){
@@ -731,7 +732,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 			}
 			if(TacklePlayerII.sacked){
 				if ((cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+					GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level9Complete = 1;
 					get9Trophie = 1;
 					if (RunTheBallDescription.easyMetal == true){
@@ -743,24 +744,24 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				}
 			}
 			else if (cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
 			if(TouchDown3.istouchdown){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
 			if(TacklePlayerII.sacked){
 				if(TouchDown3.istouchdown){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+					GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}
 			}
 			else if (TouchDown3.istouchdown && TacklePlayerII.sacked){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 			if(TacklePlayerII.sacked && TouchDown3.istouchdown){
 				if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
+					GUI.Label(new Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}	
 			}
 		}
@@ -771,7 +772,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 		if(ChooseChallenge3.canRestartWave10){
 			
 			if (TacklePlayerII.sacked == true && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+				GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 				Level10Complete = 1;
 				get10Trophie = 1;
 				if (RunTheBallDescription.easyMetal == true){
@@ -783,7 +784,7 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 			}
 			if(TacklePlayerII.sacked){
 				if ((cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true) && !TouchDown3.istouchdown && newTimer.roundTime > 1){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU QUALIFIED!!! " );
+					GUI.Label(new Rect(300,150,500,500),"YOU QUALIFIED!!! " );
 					Level10Complete = 1;
 					get10Trophie = 1;
 					if (RunTheBallDescription.easyMetal == true){
@@ -795,30 +796,30 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 				}
 			}
 			else if (cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
 			if(TouchDown3.istouchdown){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 		
 			if(TacklePlayerII.sacked){
 				if(TouchDown3.istouchdown){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+					GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}
 			}
 			else if (TouchDown3.istouchdown && TacklePlayerII.sacked){
-				UnityEngine.GUI.Label(new UnityEngine.Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
+				GUI.Label(new Rect(250,150,500,500),"YOU DID NOT QUALIFY!!! " );
 			}
 			if(TacklePlayerII.sacked && TouchDown3.istouchdown){
 				if(cm.sacked == true || TackleTruckPlayer.sacked == true || TacklePlayerBehind.sacked == true){
-					UnityEngine.GUI.Label(new UnityEngine.Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
+					GUI.Label(new Rect(300,150,500,500),"YOU DID NOT QUALIFY!!! " );
 				}	
 			}
 		}
 		
 		// Must stay the last step of OnGUI, so GUI drawn after this script is not scaled.
-		UnityEngine.GUI.matrix = svMat; // restore matrix	
+		GUI.matrix = svMat; // restore matrix	
 	}
 
 	/// <summary>
@@ -827,14 +828,14 @@ public class FinalScoreIX : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void ShowLoading ()
 	{
-		if(UnityEngine.Application.isLoadingLevel){
-			UnityEngine.GUI.Label(new UnityEngine.Rect(50,265,375,350), "LOADING...");
+		if(Application.isLoadingLevel){
+			GUI.Label(new Rect(50,265,375,350), "LOADING...");
 		}
 	}
 	/// <summary>
 	/// Styles passed straight to the TRY AGAIN and EXIT buttons. They override the active skin for
 	/// those buttons.
 	/// </summary>
-	public UnityEngine.GUIStyle customStyle;
-	public UnityEngine.GUIStyle customStyle2;
+	public GUIStyle customStyle;
+	public GUIStyle customStyle2;
 }
