@@ -353,10 +353,7 @@ public class Upgrades : MonoBehaviour
 			buttonSound.audio.Play();
 			isUsedPaddingL1 = true;
 			PaddingLevel1 = true;
-			PaddingLevel1 = true;  
 			PaddingLevel2 = false;
-			PaddingLevel2 = false;
-			PaddingLevel3 = false;
 			PaddingLevel3 = false;
 			numberOfHits = 3;
 			numberOfHits2 = numberOfHits3 = 0;
@@ -368,10 +365,7 @@ public class Upgrades : MonoBehaviour
 			buttonSound.audio.Play();
 			isUsedPaddingL2 = true;
 			PaddingLevel2 = true;
-			PaddingLevel2 = true;
 			PaddingLevel1 = false;
-			PaddingLevel1 = false;
-			PaddingLevel3 = false;
 			PaddingLevel3 = false;
 			numberOfHits2 = 9;
 			numberOfHits = numberOfHits3 = 0;
@@ -383,10 +377,7 @@ public class Upgrades : MonoBehaviour
 			buttonSound.audio.Play();
 			isUsedPaddingL3 = true;
 			PaddingLevel3 = true;
-			PaddingLevel3 = true;
 			PaddingLevel2 = false;
-			PaddingLevel2 = false;
-			PaddingLevel1 = false;
 			PaddingLevel1 = false;
 			numberOfHits3 = 16;
 			numberOfHits = numberOfHits2 = 0;
