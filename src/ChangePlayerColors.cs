@@ -1339,13 +1339,4 @@ public virtual void ShowLoading (){
 	
 	}
 
-/// <summary>
-/// Sets the same defaults as the field initialisers. Values serialised from the scene are applied
-/// after construction and replace these.
-/// </summary>
-public ChangePlayerColors()
-{
-	originalWidth = 480.0f;
-	originalHeight = 320.0f;
-}
 }
