@@ -21,12 +21,6 @@ public class AccelPlayer : MonoBehaviour
   public static float sensV = (-10);
   public float smooth = 0.5f;
 
-  public AccelPlayer()
-  {
-    sensH = 10;
-    smooth = 0.5f;
-  }
-
   public virtual void ResetAxes()
   {
     // The current tilt becomes the neutral pose; later readings are offsets from it.

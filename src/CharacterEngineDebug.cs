@@ -23,11 +23,6 @@ public class CharacterEngineDebug : MonoBehaviour
 
   public float playerTurn = 2;
 
-  public CharacterEngineDebug()
-  {
-    playerTurn = 2;
-  }
-
   public virtual void Awake()
   {
     Character.animation.wrapMode = WrapMode.Loop;

@@ -25,11 +25,6 @@ public class CharacterEngineDebug2 : MonoBehaviour
 
   public float playerTurn = 2;
 
-  public CharacterEngineDebug2()
-  {
-    playerTurn = 2;
-  }
-
   public virtual void Awake()
   {
     Character.animation.wrapMode = WrapMode.Loop;
